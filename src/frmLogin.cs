@@ -107,7 +107,7 @@ namespace NorneZo
             btnLogin.Text = Messages.GetString("frmMainbtnLogin");
             btnExitLogin.Text = Messages.GetString("frmMainbtnExitLogin");
             if (Screen.PrimaryScreen.Bounds.Width >= 480)
-                picLogo.Image = new Bitmap(CommonFunctions.strcurFolder + "\\Images\\Fuse5Trans large.gif");
+                picLogo.Image = CommonFunctions.LoadImage("Fuse5Trans large.gif");
         }
 
         private void CheckScannerVersion()

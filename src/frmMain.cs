@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using NorneZo.App_Code;
+using Global = NorneZo.App_Code.Global;
 using Microsoft.WindowsCE.Forms;
 
 namespace NorneZo
@@ -312,8 +313,8 @@ namespace NorneZo
         {
             try
             {
-                if (CommonFunctions.objfrmWMSMain != null)
-                    CommonFunctions.objfrmWMSMain = null;
+                if (CommonFunctions.objfrmWMSNewMain != null)
+                    CommonFunctions.objfrmWMSNewMain = null;
 
                 isExit = true;
                 this.Close();

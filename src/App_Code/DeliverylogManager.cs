@@ -5,7 +5,6 @@ using NorneZo.App_Code.DataObject;
 using System.Data;
 using System.Windows.Forms;
 
-using NorneZo.ServiceReference1;
 
 namespace NorneZo.App_Code
 {
@@ -115,7 +114,7 @@ namespace NorneZo.App_Code
 
         /// <summary>
         /// Returns null rather than throwing when the query fails, so callers must check for null.
-        /// It selects logid, while HasDeliveryLogExists selects id, and it uses GetDataTable2.
+        /// It uses GetDataTable2, so every column comes back as text.
         /// </summary>
         public static DataTable GetDeliveryLogsData(String userName)
         {
@@ -124,7 +123,7 @@ namespace NorneZo.App_Code
                 var connection = new LocalStorage();
                 DataTable dataTable;
                
-                String sql = String.Format("SELECT logid,deliverylogid,SalesOrderNo,LastName,Signature,Status,ReturnedReason,driverrun,stoponrun,DeliveryTime " +
+                String sql = String.Format("SELECT id,deliverylogid,SalesOrderNo,LastName,Signature,Status,ReturnedReason,driverrun,stoponrun,DeliveryTime " +
                                             "FROM DeliveryLog WHERE username='{0}'", EscapeSql(userName));
 
                 dataTable = connection.GetDataTable2(sql);

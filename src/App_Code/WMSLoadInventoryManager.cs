@@ -43,7 +43,7 @@ namespace NorneZo.App_Code
                 data.Add("productid", Convert.ToString(drBarcode["ProductId"]));
                 data.Add("productbarcode", Convert.ToString(drBarcode["Barcode"]));
                 data.Add("productnum", Convert.ToString(drBarcode["PN"]));
-                data.Add("linecode", Convert.ToString(drBarcode["PN"]));
+                data.Add("linecode", Convert.ToString(drBarcode["LN"]));
                 data.Add("scanqty", Convert.ToString(drBarcode["ScanQty"]));
                 data.Add("locationbarcode", locationbarcode);
                 data.Add("wmsidforbarcode", wmsid);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using NorneZo.App_Code;
+using Global = NorneZo.App_Code.Global;
 
 namespace NorneZo.DB_Code
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Media;
 using System.Windows.Forms;
 using System.Net.Configuration;
-using NorneZo.WebRefMove;
 using Newtonsoft.Json;
 using Symbol.Barcode;
 using System.Runtime.CompilerServices;
@@ -11,6 +10,7 @@ namespace NorneZo.General
 {
 	public partial class frmMoveProduct : Form
 	{
+		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.MenuItem mnuExit;
 
 		private System.Windows.Forms.Label lblConnectionValue;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using NorneZo.App_Code;
 using Newtonsoft.Json;
-using NorneZo.App_Code.API_Config;
 using System.Web.Services.Description;
 using NorneZo.App_Code.DB_Code;
 using System.Threading;

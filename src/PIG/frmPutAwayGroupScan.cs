@@ -7,11 +7,9 @@ using Symbol.Barcode;
 using System.Web;
 using Symbol;
 
-using GarvaFen;
 using System.Runtime.InteropServices;
 
 
-using GMSService;
 
 namespace NorneZo.PIG
 {

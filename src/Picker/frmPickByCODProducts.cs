@@ -10,6 +10,7 @@ namespace NorneZo.Picker
 {
     public partial class frmPickByCODProducts : System.Windows.Forms.Form
     {
+        private System.ComponentModel.IContainer components = null;
 
         #region  Variables
 

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GarvoroMobile.Classes;
-using OpenNETCF.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Symbol.Barcode;
 using System.Net.NetworkInformation;
 using System.Data.SQLite;
-using NorneZo.Classes.Data;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 
@@ -21,6 +18,7 @@ namespace NorneZo.Picker
     /// </summary>
     public partial class frmPickByPendingSOProducts : System.Windows.Forms.Form
     {
+        private System.ComponentModel.IContainer components = null;
         #region InteropServices
         // GetWindow Constants
         // http://msdn.microsoft.com/library/en-us/winui/winui/windowsuserinterface/windowing/windows/windowreference/windowfunctions/getwindow.asp

@@ -7,10 +7,8 @@ namespace NorneZo.Picker
     using System.Web.Services;
     using System.Windows.Forms;
     using NorneZo;
-    using NorneZo.Utilities;
     using Microsoft.WindowsCE.Forms;
     using Newtonsoft.Json;
-    using OpenNETCF.Windows.Forms;
     using Symbol.Barcode;
 
     public partial class frmPickBySOPickProducts : Form

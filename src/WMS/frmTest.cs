@@ -13,7 +13,6 @@ namespace NorneZo.WMS
     using Newtonsoft.Json;
     using NorneZo.PHPServer;
     using System.Net;
-    using OpenNETCF.Windows.Forms;
 
     public partial class frmTest : System.Windows.Forms.Form
     {

@@ -48,7 +48,7 @@ namespace NorneZo.App_Code.DB_Code
 
                     if (HasRGNLogExists(dr.rgnno))
                     {
-                        DeleteData(dr.rgnno);
+                        DAC.Delete("RGNLog", "RGNNo = @p0", dr.rgnno);
                     }
                     // The product list is written only when this header insert returns true, so a
                     // failed header adds no product rows.

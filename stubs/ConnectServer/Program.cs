@@ -1,0 +1,390 @@
+// Stand-in for the warehouse server used by the scanner program.
+// It answers the one SOAP operation the scanner calls (fuse5ConnectOperations, a JSON
+// request string in, a JSON reply string out) from a small JSON data file, and writes that
+// file back whenever a request changes it. Run under Mono as:
+//     mono ConnectServer.exe <port> [datafile]
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Xml;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ConnectServer
+{
+    public static class Program
+    {
+        const string ServicePath = "/fuse5connect/fuse5ConnectService.php";
+
+        static string dataPath;
+        static JObject db;
+
+        public static int Main(string[] args)
+        {
+            int port;
+            if (args.Length < 1 || !int.TryParse(args[0], out port) || port < 1 || port > 65535)
+            {
+                Console.Error.WriteLine("usage: mono ConnectServer.exe <port> [datafile]");
+                return 2;
+            }
+            dataPath = Path.GetFullPath(args.Length > 1
+                ? args[1]
+                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
+            try
+            {
+                db = ParseJson(File.ReadAllText(dataPath, Encoding.UTF8)) as JObject;
+                if (db == null) throw new InvalidDataException("top level is not a JSON object");
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("cannot read data file " + dataPath + ": " + ex.Message);
+                return 1;
+            }
+
+            var listener = new HttpListener();
+            string prefix = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            Console.WriteLine("listening on " + prefix.TrimEnd('/') + ServicePath + " (data: " + dataPath + ")");
+
+            while (true)
+            {
+                HttpListenerContext ctx;
+                try { ctx = listener.GetContext(); }
+                catch (Exception ex) { Console.Error.WriteLine("accept failed: " + ex.Message); continue; }
+                try { Serve(ctx); }
+                catch (Exception ex) { Console.Error.WriteLine("request failed: " + ex.Message); }
+                finally { try { ctx.Response.Close(); } catch { } }
+            }
+        }
+
+        // ---- HTTP and SOAP ------------------------------------------------------------------
+
+        static void Serve(HttpListenerContext ctx)
+        {
+            var req = ctx.Request;
+            var resp = ctx.Response;
+            if (!string.Equals(req.Url.AbsolutePath, ServicePath, StringComparison.OrdinalIgnoreCase))
+            {
+                WriteText(resp, 404, "text/plain; charset=utf-8", "not found\n");
+                return;
+            }
+            if (req.HttpMethod != "POST")
+            {
+                resp.AddHeader("Allow", "POST");
+                WriteText(resp, 405, "text/plain; charset=utf-8", "POST a SOAP request here\n");
+                return;
+            }
+
+            string body;
+            using (var reader = new StreamReader(req.InputStream, req.ContentEncoding ?? Encoding.UTF8))
+                body = reader.ReadToEnd();
+
+            string replyJson;
+            try
+            {
+                string requestJson = ReadSoapRequest(body);
+                replyJson = requestJson == null
+                    ? ErrorReply("error", "no fuse5ConnectOperations/request element in the SOAP body")
+                    : Handle(requestJson);
+            }
+            catch (Exception ex)
+            {
+                replyJson = ErrorReply("error", "bad request: " + ex.Message);
+            }
+
+            string envelope =
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
+                "<SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\"" +
+                " xmlns:SOAP-ENC=\"http://schemas.xmlsoap.org/soap/encoding/\"" +
+                " xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"" +
+                " xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">" +
+                "<SOAP-ENV:Body>" +
+                "<ns1:fuse5ConnectOperationsResponse xmlns:ns1=\"urn:fuse5ConnectOperations\">" +
+                "<return xsi:type=\"xsd:string\">" + XmlText(replyJson) + "</return>" +
+                "</ns1:fuse5ConnectOperationsResponse>" +
+                "</SOAP-ENV:Body></SOAP-ENV:Envelope>";
+            WriteText(resp, 200, "text/xml; charset=utf-8", envelope);
+        }
+
+        static string XmlText(string text)
+        {
+            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+        }
+
+        static void WriteText(HttpListenerResponse resp, int status, string contentType, string text)
+        {
+            byte[] bytes = new UTF8Encoding(false).GetBytes(text);
+            resp.StatusCode = status;
+            resp.ContentType = contentType;
+            resp.ContentLength64 = bytes.Length;
+            resp.OutputStream.Write(bytes, 0, bytes.Length);
+        }
+
+        // Returns the text of Body/fuse5ConnectOperations/request, or null when it is missing.
+        static string ReadSoapRequest(string body)
+        {
+            var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
+            var doc = new XmlDocument { XmlResolver = null };
+            using (var reader = XmlReader.Create(new StringReader(body), settings))
+                doc.Load(reader);
+            XmlElement soapBody = Children(doc.DocumentElement).FirstOrDefault(e => e.LocalName == "Body");
+            if (soapBody == null) return null;
+            XmlElement call = soapBody.GetElementsByTagName("*").OfType<XmlElement>()
+                .FirstOrDefault(e => e.LocalName == "fuse5ConnectOperations");
+            if (call == null) return null;
+            XmlElement request = Children(call).FirstOrDefault(e => e.LocalName == "request");
+            return request == null ? null : request.InnerText;
+        }
+
+        static IEnumerable<XmlElement> Children(XmlNode node)
+        {
+            return node == null ? Enumerable.Empty<XmlElement>() : node.ChildNodes.OfType<XmlElement>();
+        }
+
+        // ---- JSON protocol ------------------------------------------------------------------
+
+        // Request: {"<function>":{"data":{...}}}  Reply: {"<function>":{"response":{...}}}
+        static string Handle(string requestJson)
+        {
+            JObject request;
+            try { request = ParseJson(requestJson) as JObject; }
+            catch (Exception ex) { return ErrorReply("error", "request is not valid JSON: " + ex.Message); }
+            if (request == null || !request.Properties().Any())
+                return ErrorReply("error", "request is not a JSON object with a function name");
+
+            string fn = request.Properties().First().Name;
+            JObject data = (request[fn] as JObject) == null ? null : request[fn]["data"] as JObject;
+            if (data == null)
+                return ErrorReply(fn, "request has no data object");
+
+            Func<JObject, JObject> handler;
+            if (!Handlers.TryGetValue(fn, out handler))
+                return ErrorReply(fn, "unknown function");
+
+            if (fn != "fnGetLatestVersion" && IsOlder(Str(data, "version"), Str(db, "latestversion")))
+                return Reply(fn, Result("405"));
+            return Reply(fn, handler(data));
+        }
+
+        static readonly Dictionary<string, Func<JObject, JObject>> Handlers =
+            new Dictionary<string, Func<JObject, JObject>>
+            {
+                { "fnAuthenticateUser", AuthenticateUser },
+                { "fnGetLatestVersion", GetLatestVersion },
+                { "fnGetLocations", GetLocations },
+                { "fnGetZones", GetZones },
+                { "fnGetWMSChildNode", GetWmsChildNode },
+                { "fnGetAssignedDeliveries", GetAssignedDeliveries },
+                { "fnSaveDeliveryLog", SaveDeliveryLog },
+            };
+
+        static JObject AuthenticateUser(JObject data)
+        {
+            JObject user = Items(db, "users").FirstOrDefault(u =>
+                Same(Str(u, "username"), Str(data, "username")) && Str(u, "password") == Str(data, "password"));
+            if (user == null || Str(data, "username").Trim() == "") return Result("102");
+            JObject r = Result("100");
+            r["licensekey"] = "";
+            r["role"] = Str(user, "role");
+            r["userid"] = Str(user, "userid");
+            r["location"] = Str(user, "location");
+            return r;
+        }
+
+        static JObject GetLatestVersion(JObject data)
+        {
+            JObject r = Result("100");
+            r["version"] = Str(db, "latestversion");
+            return r;
+        }
+
+        static JObject GetLocations(JObject data)
+        {
+            JObject r = Result("100");
+            r["locations"] = new JArray(Items(db, "locations").Select(l => new JObject(
+                new JProperty("locationid", Str(l, "locationid")),
+                new JProperty("locationname", Str(l, "locationname")))));
+            return r;
+        }
+
+        static JObject GetZones(JObject data)
+        {
+            JObject location = Items(db, "locations")
+                .FirstOrDefault(l => Same(Str(l, "locationname"), Str(data, "location")));
+            if (location == null || !Items(location, "zones").Any()) return Result("101");
+            JObject r = Result("100");
+            r["id"] = Str(location, "locationid");
+            r["zone"] = new JArray(Items(location, "zones").Select(z => new JObject(
+                new JProperty("zoneid", Str(z, "zoneid")),
+                new JProperty("zonename", Str(z, "zonename")),
+                new JProperty("zonebarcode", Str(z, "zonebarcode")))));
+            return r;
+        }
+
+        static JObject GetWmsChildNode(JObject data)
+        {
+            string id = Str(data, "wmsid").Trim();
+            bool known = id != "" && (
+                Items(db, "locations").SelectMany(l => Items(l, "zones")).Any(z => Str(z, "zoneid") == id) ||
+                Items(db, "wms").Any(n => Str(n, "wmsid") == id));
+            if (!known) return Result("101");
+            var children = Items(db, "wms").Where(n => Str(n, "parentid") == id).ToList();
+            JObject r = Result("100");
+            if (children.Count > 0)
+                r["childnode"] = new JArray(children.Select(n => new JObject(
+                    new JProperty("wmsid", Str(n, "wmsid")),
+                    new JProperty("wmsname", Str(n, "wmsname")),
+                    new JProperty("barcode", Str(n, "barcode")),
+                    new JProperty("type", Str(n, "type")))));
+            return r;
+        }
+
+        static JObject GetAssignedDeliveries(JObject data)
+        {
+            var open = Items(db, "deliveries")
+                .Where(d => Same(Str(d, "username"), Str(data, "username")) && !HasLog(d)).ToList();
+            if (open.Count == 0) return Result("101");
+            string run = Str(open[0], "driverrun");
+            int stops = Items(db, "deliveries")
+                .Where(d => Str(d, "driverrun") == run && HasLog(d))
+                .Select(d => Str((JObject)d["log"], "stoprun").Trim())
+                .Where(s => s != "").Distinct().Count();
+            JObject r = Result("100");
+            r["deliveries"] = new JArray(open.Select(d => new JObject(
+                new JProperty("deliverylogid", Str(d, "deliverylogid")),
+                new JProperty("salesorderno", Str(d, "salesorderno")),
+                new JProperty("driverrun", Str(d, "driverrun")),
+                new JProperty("accountname", Str(d, "accountname")))));
+            r["driverrun"] = run;
+            r["stoponrun"] = stops.ToString();
+            return r;
+        }
+
+        static JObject SaveDeliveryLog(JObject data)
+        {
+            var logs = (data["deliverylogs"] as JArray ?? new JArray()).ToList();
+            if (logs.Count == 0 || logs.Any(l => !(l is JObject))) return Result("101");
+            var targets = new List<JObject>();
+            foreach (JObject log in logs)
+            {
+                JObject delivery = Items(db, "deliveries")
+                    .FirstOrDefault(d => Same(Str(d, "salesorderno"), Str(log, "salesorderno")));
+                if (delivery == null) return Result("101");   // nothing stored
+                targets.Add(delivery);
+            }
+            for (int i = 0; i < logs.Count; i++)
+            {
+                var log = (JObject)logs[i];
+                var stored = new JObject();
+                foreach (string field in new[] { "deliverylogid", "deliverystatus", "printedname", "signature",
+                                                 "timedelivered", "returnreason", "driverrun", "stoprun" })
+                    stored[field] = Str(log, field);
+                targets[i]["log"] = stored;
+            }
+            SaveData();
+            JObject r = Result("100");
+            r["saved"] = logs.Count.ToString();
+            return r;
+        }
+
+        static bool HasLog(JObject delivery)
+        {
+            var log = delivery["log"] as JObject;
+            return log != null && log.HasValues;
+        }
+
+        // ---- helpers ------------------------------------------------------------------------
+
+        static JObject Result(string status)
+        {
+            return new JObject(new JProperty("status", status));
+        }
+
+        // data_found is "true" when the result carries anything besides its status and message.
+        static string Reply(string fn, JObject data)
+        {
+            bool found = data.Properties().Any(p => p.Name != "status" && p.Name != "message");
+            var response = new JObject(
+                new JProperty("status", "100"),
+                new JProperty("data_found", found ? "true" : "false"),
+                new JProperty("data", data));
+            var reply = new JObject(new JProperty(fn, new JObject(new JProperty("response", response))));
+            return JsonConvert.SerializeObject(reply, new JsonSerializerSettings
+            {
+                Formatting = Newtonsoft.Json.Formatting.None,
+                StringEscapeHandling = StringEscapeHandling.EscapeNonAscii,
+            });
+        }
+
+        static string ErrorReply(string fn, string message)
+        {
+            JObject data = Result("101");
+            data["message"] = message;
+            return Reply(fn, data);
+        }
+
+        // Parses JSON keeping date-like strings as plain strings.
+        static JToken ParseJson(string text)
+        {
+            using (var reader = new JsonTextReader(new StringReader(text)) { DateParseHandling = DateParseHandling.None })
+            {
+                JToken token = JToken.ReadFrom(reader);
+                if (reader.Read()) throw new JsonReaderException("extra text after the JSON value");
+                return token;
+            }
+        }
+
+        static void SaveData()
+        {
+            File.WriteAllText(dataPath, db.ToString(Newtonsoft.Json.Formatting.Indented) + "\n", new UTF8Encoding(false));
+        }
+
+        static IEnumerable<JObject> Items(JObject parent, string name)
+        {
+            var array = parent[name] as JArray;
+            return array == null ? Enumerable.Empty<JObject>() : array.OfType<JObject>();
+        }
+
+        // A field as a string: "" when missing or null, scalars in their JSON text form.
+        static string Str(JObject obj, string name)
+        {
+            JToken t = obj == null ? null : obj[name];
+            if (t == null || t.Type == JTokenType.Null) return "";
+            if (t is JValue) return Convert.ToString(((JValue)t).Value, System.Globalization.CultureInfo.InvariantCulture);
+            return t.ToString(Newtonsoft.Json.Formatting.None);
+        }
+
+        static bool Same(string a, string b)
+        {
+            return string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
+        }
+
+        // True when version is older than latest; a missing or empty version is the oldest.
+        static bool IsOlder(string version, string latest)
+        {
+            if (version.Trim() == "") return true;
+            int[] v = VersionParts(version), l = VersionParts(latest);
+            for (int i = 0; i < Math.Max(v.Length, l.Length); i++)
+            {
+                int a = i < v.Length ? v[i] : 0, b = i < l.Length ? l[i] : 0;
+                if (a != b) return a < b;
+            }
+            return false;
+        }
+
+        // "2.4.6" -> {2,4,6}; each part counts its leading digits ("7b" -> 7, "x" -> 0).
+        static int[] VersionParts(string version)
+        {
+            return version.Trim().Split('.').Select(part =>
+            {
+                string digits = new string(part.Trim().TakeWhile(char.IsDigit).ToArray());
+                int n;
+                return int.TryParse(digits, out n) ? n : 0;
+            }).ToArray();
+        }
+    }
+}
