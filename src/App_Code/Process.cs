@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -16,10 +17,11 @@ namespace NorneZo.App_Code
             List<Process> processes = new List<Process>();
             foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcesses())
             {
-                string name = p.ProcessName + ".exe";
-                string cmdline = "/proc/" + p.Id + "/cmdline";
+                string name;
                 try
                 {
+                    name = p.ProcessName + ".exe";
+                    string cmdline = "/proc/" + p.Id + "/cmdline";
                     if (File.Exists(cmdline))
                     {
                         string[] args = File.ReadAllText(cmdline).Split('\0');
@@ -31,9 +33,10 @@ namespace NorneZo.App_Code
                         name = Path.GetFileName(args[i]);
                     }
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is InvalidOperationException)
                 {
                     // The process ended while it was being read.
+                    continue;
                 }
                 processes.Add(new Process { ProcessName = name });
             }
