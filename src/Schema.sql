@@ -37,3 +37,7 @@ CREATE TABLE IF NOT EXISTS Locations (LocationId TEXT PRIMARY KEY, LocationName 
 CREATE TABLE IF NOT EXISTS Delivery (
     username TEXT, deliverylogid TEXT, salesorderno TEXT, driverrun TEXT, accountname TEXT,
     stoponrun TEXT);
+CREATE TABLE IF NOT EXISTS PickLocal (
+    id INTEGER PRIMARY KEY AUTOINCREMENT, sotype TEXT, soid TEXT, sequence_no TEXT,
+    picklocationid TEXT, pickqty TEXT, tote TEXT, username TEXT, sub TEXT,
+    createddate TEXT DEFAULT CURRENT_TIMESTAMP);

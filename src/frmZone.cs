@@ -16,6 +16,7 @@ namespace NorneZo
         private Label lblZones;
         private CheckedListBox lstZones;
         private Button btnHotShot;
+        private Button btnPickBySO;
         private Button btnDeliver;
         private Button btnBack;
 
@@ -40,6 +41,7 @@ namespace NorneZo
             this.lblZones = new System.Windows.Forms.Label();
             this.lstZones = new System.Windows.Forms.CheckedListBox();
             this.btnHotShot = new System.Windows.Forms.Button();
+            this.btnPickBySO = new System.Windows.Forms.Button();
             this.btnDeliver = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -69,6 +71,15 @@ namespace NorneZo
             this.btnHotShot.Text = "Hot Shot";
             this.btnHotShot.Click += new System.EventHandler(this.btnHotShot_Click);
             // 
+            // btnPickBySO
+            // 
+            this.btnPickBySO.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnPickBySO.Location = new System.Drawing.Point(20, 204);
+            this.btnPickBySO.Name = "btnPickBySO";
+            this.btnPickBySO.Size = new System.Drawing.Size(195, 23);
+            this.btnPickBySO.Text = "Pick By SO";
+            this.btnPickBySO.Click += new System.EventHandler(this.btnPickBySO_Click);
+            // 
             // btnDeliver
             // 
             this.btnDeliver.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
@@ -81,7 +92,7 @@ namespace NorneZo
             // btnBack
             // 
             this.btnBack.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.btnBack.Location = new System.Drawing.Point(20, 204);
+            this.btnBack.Location = new System.Drawing.Point(20, 231);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(195, 23);
             this.btnBack.Text = "Back";
@@ -96,6 +107,7 @@ namespace NorneZo
             this.Controls.Add(this.btnBack);
             this.Controls.Add(this.btnDeliver);
             this.Controls.Add(this.btnHotShot);
+            this.Controls.Add(this.btnPickBySO);
             this.Controls.Add(this.lstZones);
             this.Controls.Add(this.lblZones);
             this.MaximizeBox = false;
@@ -127,6 +139,12 @@ namespace NorneZo
             if (CommonFunctions.objfrmHotShotMain == null)
                 CommonFunctions.objfrmHotShotMain = new Hot_Shot.frmMain();
             CommonFunctions.objfrmHotShotMain.Show();
+        }
+
+        private void btnPickBySO_Click(object sender, EventArgs e)
+        {
+            CommonFunctions.UpdateLastActivity();
+            new Picker.frmPickBySOPickProducts().Show();
         }
 
         /// <summary>

@@ -24,6 +24,14 @@ namespace NorneZo.App_Code
         }
 
         /// <summary>
+        /// The reply's data of a function ({"status":..., ...}).
+        /// </summary>
+        public static Dictionary<string, object> Call(string function, object request)
+        {
+            return JsonConvert.DeserializeObject<Dictionary<string, ResponseDeserializeJSONDataObject>>(Request(function, request))[function].response.data;
+        }
+
+        /// <summary>
         /// The latest scanner version the server knows; "" when it can't be had.
         /// </summary>
         public string GetUpdateVersion()

@@ -180,6 +180,9 @@ namespace ConnectServer
                 { "fnGetWMSChildNode", GetWmsChildNode },
                 { "fnGetAssignedDeliveries", GetAssignedDeliveries },
                 { "fnSaveDeliveryLog", SaveDeliveryLog },
+                { "fnGetPickProductLine", GetPickProductLine },
+                { "fnUpdatePickProduct", UpdatePickProduct },
+                { "fnGetProductAvailability", GetProductAvailability },
             };
 
         static JObject AuthenticateUser(JObject data)
@@ -297,6 +300,141 @@ namespace ConnectServer
             return log != null && log.HasValues;
         }
 
+        // Lines still to pick on the open sales orders at the user's location, in the given zones.
+        static JObject GetPickProductLine(JObject data)
+        {
+            string sotype = Str(data, "sotype").Trim();
+            var zones = Str(data, "zonefilterids").Split(',').Select(z => z.Trim()).Where(z => z != "").ToList();
+            var lines = new JArray();
+            var orders = Items(db, "salesorders").Where(o =>
+                Same(Str(o, "status"), "open") && Same(Str(o, "location"), Str(data, "location")));
+            if (sotype == "" || Same(sotype, "SO"))
+                foreach (JObject order in orders)
+                    foreach (JObject line in Items(order, "lines"))
+                    {
+                        JObject product = Product(Str(line, "productid"));
+                        int remaining = Qty(line, "orderqty") - Qty(line, "pickedqty");
+                        if (product == null || remaining <= 0 ||
+                            (zones.Count > 0 && !zones.Contains(Str(product, "zoneid")))) continue;
+                        var locations = Items(product, "locations").ToList();
+                        JObject best = locations.OrderByDescending(l => Qty(l, "qty")).FirstOrDefault();
+                        JObject zone = Items(db, "locations").SelectMany(l => Items(l, "zones"))
+                            .FirstOrDefault(z => Str(z, "zoneid") == Str(product, "zoneid"));
+                        var picklocations = new JObject();
+                        foreach (JObject l in locations)
+                            picklocations[Str(l, "picklocationid")] = new JObject(
+                                new JProperty("picklocationid", Str(l, "picklocationid")),
+                                new JProperty("picklocation", Str(l, "picklocation")),
+                                new JProperty("picklocationbarcode", Str(l, "barcode")),
+                                new JProperty("pickqty", Qty(l, "qty").ToString()));
+                        lines.Add(new JObject(
+                            new JProperty("soid", Str(order, "soid")),
+                            new JProperty("sonumber", Str(order, "sonumber")),
+                            new JProperty("sequence_no", Str(line, "sequence_no")),
+                            new JProperty("productid", Str(product, "productid")),
+                            new JProperty("productnum", Str(product, "productnum")),
+                            new JProperty("linecode", Str(product, "linecode")),
+                            new JProperty("barcode", Str(product, "barcode")),
+                            new JProperty("productname", Str(product, "name")),
+                            new JProperty("zoneid", Str(product, "zoneid")),
+                            new JProperty("zonename", Str(zone, "zonename")),
+                            new JProperty("orderqty", remaining.ToString()),
+                            new JProperty("pickqty", "0"),
+                            new JProperty("picklocationid", Str(best, "picklocationid")),
+                            new JProperty("picklocationbarcode", Str(best, "barcode")),
+                            new JProperty("module", "SO"),
+                            new JProperty("comment", Str(order, "comment")),
+                            new JProperty("picklocations", picklocations)));
+                    }
+            if (lines.Count == 0) return Result("101");
+            JObject r = Result("100");
+            r["productlines"] = lines;
+            return r;
+        }
+
+        // Checks every entry of "products" (running totals per line and per location) before
+        // changing anything: 101 for an unknown order, line or location or a bad or too large
+        // quantity, 110 when a location holds less than is picked from it.
+        static JObject UpdatePickProduct(JObject data)
+        {
+            string type = Str(data, "type").Trim();
+            var products = data["products"] as JObject;
+            if ((type != "" && !Same(type, "SO")) || products == null || !products.HasValues) return Result("101");
+            bool reportShortage = Str(data, "reportshortagerequire").Trim() == "1";
+            var lineTotals = new Dictionary<JObject, int>();
+            var locationTotals = new Dictionary<JObject, int>();
+            var changes = new List<Action>();
+            var orders = new HashSet<JObject>();
+            var updated = new HashSet<JObject>();
+            foreach (JProperty entry in products.Properties())
+            {
+                var item = entry.Value as JObject;
+                if (item == null) return Result("101");
+                JObject order = Items(db, "salesorders").FirstOrDefault(o => Str(o, "soid") == Str(item, "soid").Trim());
+                JObject line = order == null ? null : Items(order, "lines")
+                    .FirstOrDefault(l => Str(l, "sequence_no") == Str(item, "sequence_no").Trim());
+                JObject product = line == null ? null : Product(Str(line, "productid"));
+                string productid = Str(item, "productid").Trim(), locationid = Str(item, "picklocationid").Trim();
+                if (product == null || (productid != "" && productid != Str(product, "productid"))) return Result("101");
+                JObject location = Items(product, "locations").FirstOrDefault(l => Str(l, "picklocationid") == locationid);
+                int qty, shortage = 0;
+                if (!WholeNumber(Str(item, "pickqty"), out qty) || (location == null && (locationid != "" || qty > 0)))
+                    return Result("101");
+                if (reportShortage && Str(item, "shortage").Trim() != "" && !WholeNumber(Str(item, "shortage"), out shortage))
+                    return Result("101");
+                int lineTotal = (lineTotals.ContainsKey(line) ? lineTotals[line] : 0) + qty;
+                if (lineTotal > Qty(line, "orderqty") - Qty(line, "pickedqty")) return Result("101");
+                lineTotals[line] = lineTotal;
+                if (location != null)
+                {
+                    int locationTotal = (locationTotals.ContainsKey(location) ? locationTotals[location] : 0) + qty;
+                    if (locationTotal > Qty(location, "qty")) return Result("110");
+                    locationTotals[location] = locationTotal;
+                }
+                string tote = Str(item, "puttotebarcode").Trim(), who = Str(data, "username").Trim();
+                orders.Add(order);
+                if (qty > 0) updated.Add(line);
+                changes.Add(() =>
+                {
+                    if (qty > 0)
+                    {
+                        line["pickedqty"] = Qty(line, "pickedqty") + qty;
+                        location["qty"] = Qty(location, "qty") - qty;
+                    }
+                    if (tote != "") line["puttotebarcode"] = tote;
+                    if (!reportShortage || shortage <= 0) return;
+                    if (!(order["shortages"] is JArray)) order["shortages"] = new JArray();
+                    ((JArray)order["shortages"]).Add(new JObject(
+                        new JProperty("sequence_no", Str(line, "sequence_no")),
+                        new JProperty("productid", Str(line, "productid")),
+                        new JProperty("qty", shortage),
+                        new JProperty("reportedby", who),
+                        new JProperty("time", DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"))));
+                });
+            }
+            foreach (Action change in changes) change();
+            foreach (JObject order in orders)
+                if (Items(order, "lines").All(l => Qty(l, "orderqty") - Qty(l, "pickedqty") <= 0))
+                    order["status"] = "picked";
+            SaveData();
+            JObject r = Result("100");
+            r["updated"] = updated.Count.ToString();
+            return r;
+        }
+
+        static JObject GetProductAvailability(JObject data)
+        {
+            JObject product = Product(Str(data, "productid"));
+            if (product == null) return Result("101");
+            JObject r = Result("100");
+            r["locations"] = new JArray(Items(product, "locations").Select(l => new JObject(
+                new JProperty("picklocationid", Str(l, "picklocationid")),
+                new JProperty("picklocation", Str(l, "picklocation")),
+                new JProperty("barcode", Str(l, "barcode")),
+                new JProperty("qty", Qty(l, "qty").ToString()))));
+            return r;
+        }
+
         // ---- helpers ------------------------------------------------------------------------
 
         static JObject Result(string status)
@@ -356,6 +494,26 @@ namespace ConnectServer
             if (t == null || t.Type == JTokenType.Null) return "";
             if (t is JValue) return Convert.ToString(((JValue)t).Value, System.Globalization.CultureInfo.InvariantCulture);
             return t.ToString(Newtonsoft.Json.Formatting.None);
+        }
+
+        static JObject Product(string productid)
+        {
+            return Items(db, "products").FirstOrDefault(p => Str(p, "productid") == productid.Trim());
+        }
+
+        // A stored quantity as a number; 0 when missing or not a whole number.
+        static int Qty(JObject obj, string name)
+        {
+            int n;
+            return int.TryParse(Str(obj, name).Trim(), System.Globalization.NumberStyles.AllowLeadingSign,
+                System.Globalization.CultureInfo.InvariantCulture, out n) ? n : 0;
+        }
+
+        // True for digits only ("0", "12"), after trimming.
+        static bool WholeNumber(string text, out int n)
+        {
+            return int.TryParse(text.Trim(), System.Globalization.NumberStyles.None,
+                System.Globalization.CultureInfo.InvariantCulture, out n);
         }
 
         static bool Same(string a, string b)
