@@ -35,6 +35,7 @@ namespace NorneZo.Picker
             foreach (string column in new string[] { "Zone", "soid", "sequence_no", "productid", "barcode", "productname", "picklocationid", "picklocationbarcode", "comment", "tote" })
                 Lines.Columns.Add(column, typeof(string));
             Lines.Columns.Add("picklocations", typeof(object));
+            Lines.Columns.Add("Cancel", typeof(bool));
         }
 
         /// <summary>
@@ -80,6 +81,7 @@ namespace NorneZo.Picker
                 foreach (string key in new string[] { "sequence_no", "productid", "barcode", "productname", "picklocationid", "picklocationbarcode", "comment" })
                     row[key] = Convert.ToString(line[key]);
                 row["tote"] = "";
+                row["Cancel"] = false;
                 row["picklocations"] = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, string>>>(line["picklocations"].ToString());
                 Lines.Rows.Add(row);
             }
@@ -161,21 +163,23 @@ namespace NorneZo.Picker
 
         /// <summary>
         /// Sends the picks (none when pick is false), with the shortage of each short line when
-        /// reportShortage; extra is added to the request (the ST screen's finalize choices).
-        /// Returns the server's status; on success the sent quantities leave the lines, and lines
-        /// with nothing left, or whose shortage was reported, leave the list.
+        /// reportShortage. With finalize (store transfers) every line goes with its choice, the
+        /// rest cancelled (Cancel) or left open, and the transfers are finalized. Returns the
+        /// server's status; on success the sent quantities leave the lines, and lines with nothing
+        /// left, whose shortage was reported or whose transfer was finalized, leave the list.
         /// </summary>
-        public string Send(bool pick, bool reportShortage, Action<PickProductUpdateJsonRequest, DataRow, Dictionary<string, string>> extra = null)
+        public string Send(bool pick, bool reportShortage, bool finalize = false)
         {
             PickProductUpdateRequestData request = new PickProductUpdateRequestData();
             request.data.type = SoType;
             request.data.reportshortagerequire = reportShortage ? "1" : "0";
             request.data.products = new Dictionary<string, object>();
+            List<string> stIds = new List<string>();
             foreach (DataRow row in Lines.Rows)
             {
                 int pickQty = pick ? (int)row["QS"] : 0;
                 int shortage = reportShortage ? (int)row["OQ"] - (int)row["QS"] : 0;
-                if (pickQty == 0 && shortage == 0 && extra == null)
+                if (pickQty == 0 && shortage == 0 && !finalize)
                     continue;
                 Dictionary<string, string> product = new Dictionary<string, string>();
                 product.Add(SoType == "ST" ? "stid" : "soid", Convert.ToString(row["soid"]));
@@ -185,12 +189,23 @@ namespace NorneZo.Picker
                 product.Add("picklocationid", Convert.ToString(row["picklocationid"]));
                 product.Add("puttotebarcode", Convert.ToString(row["tote"]));
                 product.Add("shortage", shortage.ToString());
-                if (extra != null)
-                    extra(request.data, row, product);
+                if (finalize)
+                {
+                    bool isCancel = (bool)row["Cancel"];
+                    product.Add("iscancelitem", isCancel ? "1" : "0");
+                    product.Add("cancelqty", (isCancel ? (int)row["OQ"] - pickQty : 0).ToString());
+                    if (!stIds.Contains(Convert.ToString(row["soid"])))
+                        stIds.Add(Convert.ToString(row["soid"]));
+                }
                 request.data.products.Add(request.data.products.Count.ToString(), product);
             }
             if (request.data.products.Count == 0)
                 return "";
+            if (finalize)
+            {
+                request.data.finalizerequire = "1";
+                request.data.stlistforfinalize = string.Join(",", stIds.ToArray());
+            }
 
             string status = Convert.ToString(ServiceManager.Call("fnUpdatePickProduct", request)["status"]);
             if (status != "100")
@@ -201,7 +216,7 @@ namespace NorneZo.Picker
                 TotalSent += pickQty;
                 row["OQ"] = (int)row["OQ"] - pickQty;
                 row["QS"] = (int)row["QS"] - pickQty;
-                if ((int)row["OQ"] == 0 || reportShortage || extra != null)
+                if ((int)row["OQ"] == 0 || reportShortage || finalize)
                     Lines.Rows.Remove(row);
             }
             return status;

@@ -57,9 +57,9 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form.Show();
-                form.TakeScan("TOTE-7");
-                form.TakeScan(Widget);
-                form.TakeScan(Widget);
+                Control<PickController>(form, "pick").TakeScan("TOTE-7");
+                Control<PickController>(form, "pick").TakeScan(Widget);
+                Control<PickController>(form, "pick").TakeScan(Widget);
                 Control<MenuItem>(form, "mnuSync").PerformClick();
             });
             Assert.Empty(shown);
@@ -87,7 +87,7 @@ namespace NorneZo.Tests
                 form.Show();
                 Control<CheckBox>(form, "chkToteRequire").CheckState = CheckState.Unchecked;
                 for (int i = 0; i < 6; i++)
-                    form.TakeScan(Milk);
+                    Control<PickController>(form, "pick").TakeScan(Milk);
                 Control<MenuItem>(form, "mnuSync").PerformClick();
             });
             form.Close();
