@@ -17,6 +17,7 @@ namespace NorneZo
         private CheckedListBox lstZones;
         private Button btnHotShot;
         private Button btnPickBySO;
+        private Button btnPickByST;
         private Button btnDeliver;
         private Button btnBack;
 
@@ -42,6 +43,7 @@ namespace NorneZo
             this.lstZones = new System.Windows.Forms.CheckedListBox();
             this.btnHotShot = new System.Windows.Forms.Button();
             this.btnPickBySO = new System.Windows.Forms.Button();
+            this.btnPickByST = new System.Windows.Forms.Button();
             this.btnDeliver = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -80,6 +82,15 @@ namespace NorneZo
             this.btnPickBySO.Text = "Pick By SO";
             this.btnPickBySO.Click += new System.EventHandler(this.btnPickBySO_Click);
             // 
+            // btnPickByST
+            // 
+            this.btnPickByST.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnPickByST.Location = new System.Drawing.Point(20, 231);
+            this.btnPickByST.Name = "btnPickByST";
+            this.btnPickByST.Size = new System.Drawing.Size(195, 23);
+            this.btnPickByST.Text = "Pick By ST";
+            this.btnPickByST.Click += new System.EventHandler(this.btnPickByST_Click);
+            // 
             // btnDeliver
             // 
             this.btnDeliver.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
@@ -92,7 +103,7 @@ namespace NorneZo
             // btnBack
             // 
             this.btnBack.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.btnBack.Location = new System.Drawing.Point(20, 231);
+            this.btnBack.Location = new System.Drawing.Point(20, 258);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(195, 23);
             this.btnBack.Text = "Back";
@@ -108,6 +119,7 @@ namespace NorneZo
             this.Controls.Add(this.btnDeliver);
             this.Controls.Add(this.btnHotShot);
             this.Controls.Add(this.btnPickBySO);
+            this.Controls.Add(this.btnPickByST);
             this.Controls.Add(this.lstZones);
             this.Controls.Add(this.lblZones);
             this.MaximizeBox = false;
@@ -145,6 +157,12 @@ namespace NorneZo
         {
             CommonFunctions.UpdateLastActivity();
             new Picker.frmPickBySOPickProducts().Show();
+        }
+
+        private void btnPickByST_Click(object sender, EventArgs e)
+        {
+            CommonFunctions.UpdateLastActivity();
+            new Picker.frmPickByPendingSTProducts().Show();
         }
 
         /// <summary>

@@ -300,20 +300,22 @@ namespace ConnectServer
             return log != null && log.HasValues;
         }
 
-        // Lines still to pick on the open sales orders at the user's location, in the given zones.
+        // Lines still to pick in the given zones: of the open sales orders at the user's location
+        // (sotype "" or "SO"), or of the open store transfers sent from it (sotype "ST").
         static JObject GetPickProductLine(JObject data)
         {
             string sotype = Str(data, "sotype").Trim();
+            bool st = Same(sotype, "ST");
             var zones = Str(data, "zonefilterids").Split(',').Select(z => z.Trim()).Where(z => z != "").ToList();
             var lines = new JArray();
-            var orders = Items(db, "salesorders").Where(o =>
-                Same(Str(o, "status"), "open") && Same(Str(o, "location"), Str(data, "location")));
-            if (sotype == "" || Same(sotype, "SO"))
+            var orders = Items(db, st ? "storetransfers" : "salesorders").Where(o =>
+                Same(Str(o, "status"), "open") && Same(Str(o, st ? "fromlocation" : "location"), Str(data, "location")));
+            if (sotype == "" || Same(sotype, "SO") || st)
                 foreach (JObject order in orders)
                     foreach (JObject line in Items(order, "lines"))
                     {
                         JObject product = Product(Str(line, "productid"));
-                        int remaining = Qty(line, "orderqty") - Qty(line, "pickedqty");
+                        int remaining = Qty(line, "orderqty") - Qty(line, "pickedqty") - Qty(line, "cancelledqty");
                         if (product == null || remaining <= 0 ||
                             (zones.Count > 0 && !zones.Contains(Str(product, "zoneid")))) continue;
                         var locations = Items(product, "locations").ToList();
@@ -328,8 +330,8 @@ namespace ConnectServer
                                 new JProperty("picklocationbarcode", Str(l, "barcode")),
                                 new JProperty("pickqty", Qty(l, "qty").ToString()));
                         lines.Add(new JObject(
-                            new JProperty("soid", Str(order, "soid")),
-                            new JProperty("sonumber", Str(order, "sonumber")),
+                            new JProperty(st ? "stid" : "soid", Str(order, st ? "stid" : "soid")),
+                            new JProperty(st ? "stnumber" : "sonumber", Str(order, st ? "stnumber" : "sonumber")),
                             new JProperty("sequence_no", Str(line, "sequence_no")),
                             new JProperty("productid", Str(product, "productid")),
                             new JProperty("productnum", Str(product, "productnum")),
@@ -342,7 +344,7 @@ namespace ConnectServer
                             new JProperty("pickqty", "0"),
                             new JProperty("picklocationid", Str(best, "picklocationid")),
                             new JProperty("picklocationbarcode", Str(best, "barcode")),
-                            new JProperty("module", "SO"),
+                            new JProperty("module", st ? "ST" : "SO"),
                             new JProperty("comment", Str(order, "comment")),
                             new JProperty("picklocations", picklocations)));
                     }
@@ -358,6 +360,7 @@ namespace ConnectServer
         static JObject UpdatePickProduct(JObject data)
         {
             string type = Str(data, "type").Trim();
+            if (Same(type, "ST")) return UpdatePickTransfer(data);
             var products = data["products"] as JObject;
             if ((type != "" && !Same(type, "SO")) || products == null || !products.HasValues) return Result("101");
             bool reportShortage = Str(data, "reportshortagerequire").Trim() == "1";
@@ -420,6 +423,110 @@ namespace ConnectServer
             JObject r = Result("100");
             r["updated"] = updated.Count.ToString();
             return r;
+        }
+
+        // Picks on store transfers, checked like those on sales orders. An entry with iscancelitem
+        // "1" also cancels cancelqty of its line (pickqty + cancelqty within what remains). When
+        // finalizerequire is "1" each open stid of stlistforfinalize becomes FINALIZED, and what
+        // its lines neither picked nor cancelled is recorded in its shortages, left to send later.
+        // Cancelling, or finalizing a transfer with cancelled items, needs a role in cancelroles
+        // (403). Nothing changes unless every check passes.
+        static JObject UpdatePickTransfer(JObject data)
+        {
+            var products = data["products"] as JObject;
+            if (products == null || !products.HasValues) return Result("101");
+            bool reportShortage = Str(data, "reportshortagerequire").Trim() == "1";
+            string who = Str(data, "username").Trim();
+            var finalize = new List<JObject>();
+            if (Str(data, "finalizerequire").Trim() == "1")
+                foreach (string stid in Str(data, "stlistforfinalize").Split(',').Select(s => s.Trim()).Where(s => s != "").Distinct())
+                {
+                    JObject transfer = Items(db, "storetransfers").FirstOrDefault(t => Str(t, "stid") == stid);
+                    if (transfer == null || !Same(Str(transfer, "status"), "OPEN")) return Result("101");
+                    finalize.Add(transfer);
+                }
+            var lineTotals = new Dictionary<JObject, int>();
+            var locationTotals = new Dictionary<JObject, int>();
+            var changes = new List<Action>();
+            var updated = new HashSet<JObject>();
+            bool cancels = false;
+            foreach (JProperty entry in products.Properties())
+            {
+                var item = entry.Value as JObject;
+                if (item == null) return Result("101");
+                JObject transfer = Items(db, "storetransfers").FirstOrDefault(t =>
+                    Str(t, "stid") == Str(item, "stid").Trim() && Same(Str(t, "status"), "OPEN"));
+                JObject line = transfer == null ? null : Items(transfer, "lines")
+                    .FirstOrDefault(l => Str(l, "sequence_no") == Str(item, "sequence_no").Trim());
+                JObject product = line == null ? null : Product(Str(line, "productid"));
+                string productid = Str(item, "productid").Trim(), locationid = Str(item, "picklocationid").Trim();
+                if (product == null || (productid != "" && productid != Str(product, "productid"))) return Result("101");
+                JObject location = Items(product, "locations").FirstOrDefault(l => Str(l, "picklocationid") == locationid);
+                int qty, shortage, cancel = 0;
+                if (!WholeNumber(Str(item, "pickqty"), out qty) || (location == null && (locationid != "" || qty > 0)))
+                    return Result("101");
+                if (reportShortage && Str(item, "shortage").Trim() != "" && !WholeNumber(Str(item, "shortage"), out shortage))
+                    return Result("101");
+                string cancelItem = Str(item, "iscancelitem").Trim();
+                if (cancelItem == "1" && !WholeNumber(Str(item, "cancelqty"), out cancel)) return Result("101");
+                if (cancelItem != "" && cancelItem != "0" && cancelItem != "1") return Result("101");
+                cancels |= cancelItem == "1";
+                int lineTotal = (lineTotals.ContainsKey(line) ? lineTotals[line] : 0) + qty + cancel;
+                if (lineTotal > Qty(line, "orderqty") - Qty(line, "pickedqty") - Qty(line, "cancelledqty")) return Result("101");
+                lineTotals[line] = lineTotal;
+                if (location != null)
+                {
+                    int locationTotal = (locationTotals.ContainsKey(location) ? locationTotals[location] : 0) + qty;
+                    if (locationTotal > Qty(location, "qty")) return Result("110");
+                    locationTotals[location] = locationTotal;
+                }
+                string tote = Str(item, "puttotebarcode").Trim();
+                if (qty > 0 || cancel > 0) updated.Add(line);
+                changes.Add(() =>
+                {
+                    if (qty > 0)
+                    {
+                        line["pickedqty"] = Qty(line, "pickedqty") + qty;
+                        location["qty"] = Qty(location, "qty") - qty;
+                    }
+                    if (cancel > 0) line["cancelledqty"] = Qty(line, "cancelledqty") + cancel;
+                    if (tote != "") line["puttotebarcode"] = tote;
+                });
+            }
+            if ((cancels || finalize.Any(t => Items(t, "lines").Any(l => Qty(l, "cancelledqty") > 0))) && !MayCancel(who))
+                return Result("403");
+            foreach (Action change in changes) change();
+            foreach (JObject transfer in finalize)
+            {
+                transfer["status"] = "FINALIZED";
+                if (!(transfer["shortages"] is JArray)) transfer["shortages"] = new JArray();
+                foreach (JObject line in Items(transfer, "lines"))
+                {
+                    int left = Qty(line, "orderqty") - Qty(line, "pickedqty") - Qty(line, "cancelledqty");
+                    if (left > 0)
+                        ((JArray)transfer["shortages"]).Add(new JObject(
+                            new JProperty("sequence_no", Str(line, "sequence_no")),
+                            new JProperty("productid", Str(line, "productid")),
+                            new JProperty("qty", left),
+                            new JProperty("reportedby", who),
+                            new JProperty("time", DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"))));
+                }
+            }
+            SaveData();
+            JObject r = Result("100");
+            r["updated"] = updated.Count.ToString();
+            r["finalized"] = finalize.Count.ToString();
+            return r;
+        }
+
+        // True when the user's role is one of cancelroles.
+        static bool MayCancel(string username)
+        {
+            JObject user = Items(db, "users").FirstOrDefault(u => username != "" && Same(Str(u, "username"), username));
+            var roles = db["cancelroles"] as JArray ?? new JArray();
+            return user != null && Str(user, "role").Trim() != "" &&
+                roles.OfType<JValue>().Any(role => role.Value != null && Same(Convert.ToString(role.Value,
+                    System.Globalization.CultureInfo.InvariantCulture), Str(user, "role")));
         }
 
         static JObject GetProductAvailability(JObject data)

@@ -95,7 +95,7 @@ namespace NorneZo.Tests
             Assert.Empty(shown);
             Assert.Equal(4, (int)Order("SO-2001")["lines"][2]["pickedqty"]);
             Assert.Equal(2, (int)Order("SO-2002")["lines"][2]["pickedqty"]);
-            Assert.Empty(Order("SO-2002")["shortages"].Where(s => (string)s["sequence_no"] == "3"));
+            Assert.DoesNotContain(Order("SO-2002")["shortages"], s => (string)s["sequence_no"] == "3");
         }
 
         [Fact]
@@ -146,6 +146,68 @@ namespace NorneZo.Tests
 
             Assert.Equal(1, (int)restored.Lines.Select("PN = 'HOSE-25'")[0]["QS"]);
             Assert.False(restored.HasLocalPicks());
+        }
+
+        private JObject Transfer(string stNumber)
+        {
+            return (JObject)JObject.Parse(File.ReadAllText(server.DataFile))["storetransfers"].First(o => (string)o["stnumber"] == stNumber);
+        }
+
+        [Fact]
+        public void AShortTransferLineSwitchedToCancelIsFinalized()
+        {
+            server.SignIn("eve", "eve123", "Main Warehouse");
+            TickZones("3");
+            frmPickByPendingSTProducts form = new frmPickByPendingSTProducts();
+            List<string> shown = Ui.Run(delegate
+            {
+                form.Show();
+                Control<CheckBox>(form, "chkToteRequire").CheckState = CheckState.Unchecked;
+                Control<PickController>(form, "pick").TakeScan(Milk);
+                Control<PickController>(form, "pick").TakeScan(Milk);
+                Control<MenuItem>(form, "mnuSync").PerformClick();
+                DataGrid discrepancy = Control<DataGrid>(form, "dgDiscrepancy");
+                Assert.Single((DataView)discrepancy.DataSource);
+                discrepancy.CurrentCell = new DataGridCell(0, 1);
+                Control<Button>(form, "btnDescripancyPopupOk").PerformClick();
+            });
+            form.Close();
+
+            Assert.Empty(shown);
+            JObject transfer = Transfer("ST-5001");
+            Assert.Equal("FINALIZED", (string)transfer["status"]);
+            Assert.Equal(2, (int)transfer["lines"][2]["pickedqty"]);
+            Assert.Equal(2, (int)transfer["lines"][2]["cancelledqty"]);
+        }
+
+        [Fact]
+        public void DiscrepancyChoicesAndARefusedCancel()
+        {
+            TickZones("1", "2");
+            frmPickByPendingSTProducts form = new frmPickByPendingSTProducts();
+            List<string> shown = Ui.Run(delegate
+            {
+                form.Show();
+                Control<MenuItem>(form, "mnuSync").PerformClick();
+                DataView lines = (DataView)Control<DataGrid>(form, "dgDiscrepancy").DataSource;
+                CheckBox cancelAll = Control<CheckBox>(form, "chkCancelAll");
+                CheckBox allLeave = Control<CheckBox>(form, "chkAllLeave");
+
+                cancelAll.CheckState = CheckState.Checked;
+                Assert.All(lines.Cast<DataRowView>(), line => Assert.True((bool)line["Cancel"]));
+                allLeave.CheckState = CheckState.Checked;
+                Assert.All(lines.Cast<DataRowView>(), line => Assert.False((bool)line["Cancel"]));
+                Assert.False(cancelAll.Checked);
+                cancelAll.CheckState = CheckState.Checked;
+                Assert.False(allLeave.Checked);
+
+                Control<Button>(form, "btnDescripancyPopupOk").PerformClick();
+                Assert.True(Control<Panel>(form, "pnlDiscripancyPopup").Visible);
+            });
+            form.Close();
+
+            Assert.Equal(new[] { Statuscodes.GetString("403") }, shown);
+            Assert.Equal("OPEN", (string)Transfer("ST-5002")["status"]);
         }
     }
 }
