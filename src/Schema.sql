@@ -41,3 +41,7 @@ CREATE TABLE IF NOT EXISTS PickLocal (
     id INTEGER PRIMARY KEY AUTOINCREMENT, sotype TEXT, soid TEXT, sequence_no TEXT,
     picklocationid TEXT, pickqty TEXT, tote TEXT, username TEXT, sub TEXT,
     createddate TEXT DEFAULT CURRENT_TIMESTAMP);
+CREATE TABLE IF NOT EXISTS ReceiptLocal (
+    id INTEGER PRIMARY KEY AUTOINCREMENT, receiptno TEXT, stid TEXT, stnumber TEXT,
+    sequence_no TEXT, productid TEXT, productnum TEXT, linecode TEXT, tq TEXT, rq TEXT,
+    username TEXT, sub TEXT, createddate TEXT DEFAULT CURRENT_TIMESTAMP);

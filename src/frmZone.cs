@@ -18,6 +18,8 @@ namespace NorneZo
         private Button btnHotShot;
         private Button btnPickBySO;
         private Button btnPickByST;
+        private Button btnReceiveByST;
+        private Button btnReceiveByPO;
         private Button btnDeliver;
         private Button btnBack;
 
@@ -44,6 +46,8 @@ namespace NorneZo
             this.btnHotShot = new System.Windows.Forms.Button();
             this.btnPickBySO = new System.Windows.Forms.Button();
             this.btnPickByST = new System.Windows.Forms.Button();
+            this.btnReceiveByST = new System.Windows.Forms.Button();
+            this.btnReceiveByPO = new System.Windows.Forms.Button();
             this.btnDeliver = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -91,6 +95,24 @@ namespace NorneZo
             this.btnPickByST.Text = "Pick By ST";
             this.btnPickByST.Click += new System.EventHandler(this.btnPickByST_Click);
             // 
+            // btnReceiveByST
+            // 
+            this.btnReceiveByST.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnReceiveByST.Location = new System.Drawing.Point(20, 258);
+            this.btnReceiveByST.Name = "btnReceiveByST";
+            this.btnReceiveByST.Size = new System.Drawing.Size(195, 23);
+            this.btnReceiveByST.Text = "Receive By ST";
+            this.btnReceiveByST.Click += new System.EventHandler(this.btnReceiveByST_Click);
+            // 
+            // btnReceiveByPO
+            // 
+            this.btnReceiveByPO.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnReceiveByPO.Location = new System.Drawing.Point(20, 285);
+            this.btnReceiveByPO.Name = "btnReceiveByPO";
+            this.btnReceiveByPO.Size = new System.Drawing.Size(195, 23);
+            this.btnReceiveByPO.Text = "Receive By PO";
+            this.btnReceiveByPO.Click += new System.EventHandler(this.btnReceiveByPO_Click);
+            // 
             // btnDeliver
             // 
             this.btnDeliver.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
@@ -103,7 +125,7 @@ namespace NorneZo
             // btnBack
             // 
             this.btnBack.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.btnBack.Location = new System.Drawing.Point(20, 258);
+            this.btnBack.Location = new System.Drawing.Point(20, 312);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(195, 23);
             this.btnBack.Text = "Back";
@@ -120,6 +142,8 @@ namespace NorneZo
             this.Controls.Add(this.btnHotShot);
             this.Controls.Add(this.btnPickBySO);
             this.Controls.Add(this.btnPickByST);
+            this.Controls.Add(this.btnReceiveByST);
+            this.Controls.Add(this.btnReceiveByPO);
             this.Controls.Add(this.lstZones);
             this.Controls.Add(this.lblZones);
             this.MaximizeBox = false;
@@ -163,6 +187,18 @@ namespace NorneZo
         {
             CommonFunctions.UpdateLastActivity();
             new Picker.frmPickByPendingSTProducts().Show();
+        }
+
+        private void btnReceiveByST_Click(object sender, EventArgs e)
+        {
+            CommonFunctions.UpdateLastActivity();
+            new Receiver.frmReceiveByProduct_ST().Show();
+        }
+
+        private void btnReceiveByPO_Click(object sender, EventArgs e)
+        {
+            CommonFunctions.UpdateLastActivity();
+            new Receiver.frmReceiveByPO().Show();
         }
 
         /// <summary>

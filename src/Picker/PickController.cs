@@ -73,7 +73,7 @@ namespace NorneZo.Picker
                 Resize();
                 List.ToteRequired = chkToteRequire.Checked;
                 string status = List.Load(PickList.SelectedZoneIds());
-                PickScreen.SetColumns(dgBarcodes, dgBarcodes.TableStyles[0], List.Lines, List.OrderColumn, "LN", "PN", "OQ", "QS", "Zone");
+                PickScreen.SetColumns(dgBarcodes, dgBarcodes.TableStyles[0], List.Lines.DefaultView, List.OrderColumn, "LN", "PN", "OQ", "QS", "Zone");
                 if (status != "100")
                     ShowAlert(Statuscodes.GetString(status));
                 else if (List.HasLocalPicks() && MessageBox.Show(Messages.GetString("frmScanLoadDatafromLocallyMsg"), title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -158,7 +158,7 @@ namespace NorneZo.Picker
 
         private void ShowLocations(DataTable locations)
         {
-            PickScreen.SetColumns(dgLocation, dgLocation.TableStyles[0], locations, "Location", "Qty");
+            PickScreen.SetColumns(dgLocation, dgLocation.TableStyles[0], locations.DefaultView, "Location", "Qty");
             pnlLoctionpopup.Visible = true;
             pnlLoctionpopup.BringToFront();
         }
@@ -241,10 +241,9 @@ namespace NorneZo.Picker
         public void ShowDiscrepancy()
         {
             if (List.SoType == TypeKeys.SO)
-                PickScreen.SetColumns(dgDiscrepancy, dgDiscrepancy.TableStyles[0], List.Lines, List.OrderColumn, "PN", "OQ", "QS");
+                PickScreen.SetColumns(dgDiscrepancy, dgDiscrepancy.TableStyles[0], List.ShortLines(), List.OrderColumn, "PN", "OQ", "QS");
             else
-                PickScreen.SetColumns(dgDiscrepancy, dgDiscrepancy.TableStyles[0], List.Lines, List.OrderColumn, "PN", "OQ", "QS", "Cancel");
-            dgDiscrepancy.DataSource = List.ShortLines();
+                PickScreen.SetColumns(dgDiscrepancy, dgDiscrepancy.TableStyles[0], List.ShortLines(), List.OrderColumn, "PN", "OQ", "QS", "Cancel");
             pnlDiscripancyPopup.Visible = true;
             pnlDiscripancyPopup.BringToFront();
         }
@@ -269,6 +268,7 @@ namespace NorneZo.Picker
                     return;
                 }
                 pnlDiscripancyPopup.Visible = false;
+                PickScreen.Rebind(dgBarcodes);
                 ShowTotals();
             }
             catch (Exception ex)

@@ -62,16 +62,28 @@ namespace NorneZo.Picker
         }
 
         /// <summary>
-        /// Shows only the named columns of the table in the grid.
+        /// Shows only the named columns of the rows in the grid.
         /// </summary>
-        public static void SetColumns(DataGrid grid, DataGridTableStyle style, DataTable table, params string[] columns)
+        public static void SetColumns(DataGrid grid, DataGridTableStyle style, DataView rows, params string[] columns)
         {
-            table.DefaultView.AllowNew = false;
-            style.MappingName = table.TableName;
+            rows.AllowNew = false;
+            grid.ReadOnly = true;
+            style.MappingName = rows.Table.TableName;
             style.GridColumnStyles.Clear();
             foreach (string column in columns)
                 style.GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = column, HeaderText = column, Width = column.Length > 3 ? 60 : 35 });
-            grid.DataSource = table;
+            grid.DataSource = rows;
+        }
+
+        /// <summary>
+        /// Binds the grid again after rows came or went: Mono's DataGrid goes on editing a row it
+        /// has not laid out, and fails when it loses the focus.
+        /// </summary>
+        public static void Rebind(DataGrid grid)
+        {
+            object source = grid.DataSource;
+            grid.DataSource = null;
+            grid.DataSource = source;
         }
 
         /// <summary>

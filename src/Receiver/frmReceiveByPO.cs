@@ -1,4 +1,6 @@
 using NorneZo.App_Code;
+using NorneZo.App_Code.Global;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +12,87 @@ namespace NorneZo.Receiver
 {
     public partial class frmReceiveByPO : Form
     {
+        /// <summary>
+        /// The loaded PO's lines: product, ordered (OQ) and received (RQ) quantities, whether the
+        /// line is appended, and whether it has no lot number.
+        /// </summary>
+        private DataTable dtReceivedProducts;
+
+        public frmReceiveByPO()
+        {
+            InitializeComponent();
+            AppTheme.SetAppTheme(null);
+            this.SetTheme();
+        }
+
+        /// <summary>
+        /// Fetches the PO's open lines; an unknown PO or one whose status can't be received is
+        /// refused with the server's status text.
+        /// </summary>
+        private void btnLoadPO_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CommonFunctions.UpdateLastActivity();
+                CommonFunctions.ShowHideCursor(true);
+                ReceiverJsonRequestSerialize request = new ReceiverJsonRequestSerialize();
+                request.data.ponum = txtPONum.Text.Trim();
+                Dictionary<string, object> data = ServiceManager.Call("fnGetPOProducts", request);
+                CommonFunctions.ShowHideCursor(false);
+                string status = Convert.ToString(data["status"]);
+                if (status != "100")
+                {
+                    AudioBeepAlert.PlayAlertBeep();
+                    MessageBox.Show(Statuscodes.GetString(status), Messages.GetString("frmReceiveByPODialogTitle"));
+                    return;
+                }
+
+                dtReceivedProducts = new DataTable("POProducts");
+                dtReceivedProducts.Columns.Add("PN", typeof(string));
+                dtReceivedProducts.Columns.Add("OQ", typeof(int));
+                dtReceivedProducts.Columns.Add("RQ", typeof(int));
+                dtReceivedProducts.Columns.Add("Append", typeof(bool));
+                dtReceivedProducts.Columns.Add("NoLot", typeof(bool));
+                dtReceivedProducts.Columns.Add("productid", typeof(string));
+                dtReceivedProducts.Columns.Add("sequence_no", typeof(string));
+                foreach (Dictionary<string, object> item in JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(data["products"].ToString()))
+                    dtReceivedProducts.Rows.Add(item["productnum"], Convert.ToInt32(item["orderqty"]), Convert.ToInt32(item["receivedqty"]), false, HasNoLotNumber(item), item["productid"], item["sequence_no"]);
+                dtReceivedProducts.DefaultView.AllowNew = false;
+                dgReceivedProducts.DataSource = dtReceivedProducts;
+                BindDiscrepanacyGrid();
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.LogError(ex);
+                CommonFunctions.ShowHideCursor(false);
+                AudioBeepAlert.PlayAlertBeep();
+                MessageBox.Show(Messages.GetString("frmMainNofetchdataError"), Messages.GetString("frmReceiveByPODialogTitle"));
+            }
+        }
+
+        /// <summary>
+        /// The appended lines whose received quantity differs from the ordered one; the view
+        /// follows the lines as Append changes.
+        /// </summary>
+        private void BindDiscrepanacyGrid()
+        {
+            dgDiscrepancy.DataSource = new DataView(dtReceivedProducts, "Append = true AND RQ <> OQ", "", DataViewRowState.CurrentRows) { AllowNew = false };
+        }
+
+        /// <summary>
+        /// The Append box shows the current line's Append.
+        /// </summary>
+        private void dgReceivedProducts_CurrentCellChanged(object sender, EventArgs e)
+        {
+            DataRow row = dtReceivedProducts.Rows[dgReceivedProducts.CurrentCell.RowNumber];
+            chkAppend.CheckState = (bool)row["Append"] ? CheckState.Checked : CheckState.Unchecked;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         private void dgLocationCheckbox_checkChanged(object sender, EventArgs e)
         {
             try

@@ -183,6 +183,13 @@ namespace ConnectServer
                 { "fnGetPickProductLine", GetPickProductLine },
                 { "fnUpdatePickProduct", UpdatePickProduct },
                 { "fnGetProductAvailability", GetProductAvailability },
+                { "fnGetPOProducts", GetPOProducts },
+                { "fnGetReceiptNo", GetReceiptNo },
+                { "fnGetToteList", GetToteList },
+                { "fnGetReceivableSTProducts", GetReceivableSTProducts },
+                { "fnSearchProducts", SearchProducts },
+                { "fnAttachBarcode", AttachBarcode },
+                { "fnSaveReceiveByProduct", SaveReceiveByProduct },
             };
 
         static JObject AuthenticateUser(JObject data)
@@ -540,6 +547,218 @@ namespace ConnectServer
                 new JProperty("barcode", Str(l, "barcode")),
                 new JProperty("qty", Qty(l, "qty").ToString()))));
             return r;
+        }
+
+        // ---- receiving ----------------------------------------------------------------------
+
+        // The lines of a purchase order that can be received: 101 unknown, 105 not receivable.
+        static JObject GetPOProducts(JObject data)
+        {
+            string ponum = Str(data, "ponum").Trim();
+            JObject order = Items(db, "purchaseorders").FirstOrDefault(o => ponum != "" && Same(Str(o, "ponum"), ponum));
+            if (order == null) return Result("101");
+            if (!Same(Str(order, "status"), "FINALIZED") && !Same(Str(order, "status"), "ORDER PARTIALLY RECEIVED"))
+                return Result("105");
+            JObject r = Result("100");
+            r["ponum"] = Str(order, "ponum");
+            r["postatus"] = Str(order, "status");
+            r["products"] = new JArray(Items(order, "lines").Select(l =>
+            {
+                JObject product = Product(Str(l, "productid"));
+                return new JObject(
+                    new JProperty("sequence_no", Str(l, "sequence_no")),
+                    new JProperty("productid", Str(l, "productid")),
+                    new JProperty("productnum", Str(product, "productnum")),
+                    new JProperty("linecode", Str(product, "linecode")),
+                    new JProperty("productname", Str(product, "name")),
+                    new JProperty("orderqty", Qty(l, "orderqty").ToString()),
+                    new JProperty("receivedqty", Qty(l, "receivedqty").ToString()),
+                    new JProperty("has_lot_number", Str(l, "has_lot_number")));
+            }));
+            return r;
+        }
+
+        // Hands out the next receipt number, skipping any a saved receipt already carries.
+        static JObject GetReceiptNo(JObject data)
+        {
+            int next = Qty(db, "lastreceiptno") + 1;
+            while (Items(db, "receipts").Any(rc => Same(Str(rc, "receiptnum"), next.ToString()))) next++;
+            db["lastreceiptno"] = next;
+            SaveData();
+            JObject r = Result("100");
+            r["receiptno"] = next.ToString();
+            return r;
+        }
+
+        static JObject GetToteList(JObject data)
+        {
+            var totes = Items(db, "totes").Where(t => Same(Str(t, "location"), Str(data, "location"))).ToList();
+            if (totes.Count == 0) return Result("101");
+            JObject r = Result("100");
+            r["totes"] = new JArray(totes.Select(t => new JObject(
+                new JProperty("toteid", Str(t, "toteid")),
+                new JProperty("totebarcode", Str(t, "totebarcode")),
+                new JProperty("totename", Str(t, "totename")))));
+            return r;
+        }
+
+        // Lines of finalized transfers to the user's location with more sent than received.
+        static JObject GetReceivableSTProducts(JObject data)
+        {
+            var lines = new JArray();
+            foreach (JObject transfer in Items(db, "storetransfers").Where(t =>
+                Same(Str(t, "status"), "FINALIZED") && Same(Str(t, "tolocation"), Str(data, "location"))))
+                foreach (JObject line in Items(transfer, "lines").Where(l => Qty(l, "pickedqty") - Qty(l, "receivedqty") > 0))
+                {
+                    JObject product = Product(Str(line, "productid"));
+                    lines.Add(new JObject(
+                        new JProperty("stid", Str(transfer, "stid")),
+                        new JProperty("stnumber", Str(transfer, "stnumber")),
+                        new JProperty("sequence_no", Str(line, "sequence_no")),
+                        new JProperty("productid", Str(line, "productid")),
+                        new JProperty("productnum", Str(product, "productnum")),
+                        new JProperty("linecode", Str(product, "linecode")),
+                        new JProperty("productname", Str(product, "name")),
+                        new JProperty("transferqty", Qty(line, "pickedqty").ToString()),
+                        new JProperty("receivedqty", Qty(line, "receivedqty").ToString()),
+                        new JProperty("barcodes", Barcodes(product))));
+                }
+            if (lines.Count == 0) return Result("101");
+            JObject r = Result("100");
+            r["products"] = lines;
+            return r;
+        }
+
+        // By barcode (own or attached), else by productstripped: part of the productnum,
+        // both compared by their letters and digits only, ignoring case.
+        static JObject SearchProducts(JObject data)
+        {
+            string barcode = Str(data, "barcode").Trim(), text = Stripped(Str(data, "productstripped"));
+            List<JObject> found;
+            if (barcode != "") found = Items(db, "products").Where(p => HasBarcode(p, barcode)).ToList();
+            else if (text != "") found = Items(db, "products").Where(p => Stripped(Str(p, "productnum")).Contains(text)).ToList();
+            else found = new List<JObject>();
+            if (found.Count == 0) return Result("101");
+            JObject r = Result("100");
+            r["products"] = new JArray(found.Select(p => new JObject(
+                new JProperty("productid", Str(p, "productid")),
+                new JProperty("productnum", Str(p, "productnum")),
+                new JProperty("linecode", Str(p, "linecode")),
+                new JProperty("productname", Str(p, "name")),
+                new JProperty("barcodes", Barcodes(p)))));
+            return r;
+        }
+
+        // 106 empty barcode, 107 barcode already on a product, 101 unknown product, a quantity
+        // that is not a whole number of at least 1, or a producttype other than EP/MasterPart.
+        static JObject AttachBarcode(JObject data)
+        {
+            string barcode = Str(data, "barcode").Trim(), producttype = Str(data, "producttype").Trim();
+            if (barcode == "") return Result("106");
+            if (Items(db, "products").Any(p => HasBarcode(p, barcode))) return Result("107");
+            JObject product = Product(Str(data, "productid"));
+            int qty;
+            if (product == null || !WholeNumber(Str(data, "barcodeqty"), out qty) || qty < 1) return Result("101");
+            if (!Same(producttype, "EP") && !Same(producttype, "MasterPart")) return Result("101");
+            if (!(product["extrabarcodes"] is JArray)) product["extrabarcodes"] = new JArray();
+            ((JArray)product["extrabarcodes"]).Add(new JObject(
+                new JProperty("barcode", barcode),
+                new JProperty("type", Str(data, "barcodetype").Trim()),
+                new JProperty("qty", qty),
+                new JProperty("producttype", producttype)));
+            SaveData();
+            return Result("100");
+        }
+
+        // Receives store transfer lines into the user's location. Checks every row first (running
+        // totals per line): 101 empty receiptnum, other type, wrong product or a bad or too large
+        // scanqty; 401 receiptnum already saved; 108 unknown transfer or line, or one not
+        // FINALIZED or not sent to the user's location; 116 plid not a tote there.
+        static JObject SaveReceiveByProduct(JObject data)
+        {
+            string receiptnum = Str(data, "receiptnum").Trim(), location = Str(data, "location");
+            if (receiptnum == "") return Result("101");
+            if (Items(db, "receipts").Any(rc => Same(Str(rc, "receiptnum"), receiptnum))) return Result("401");
+            var products = data["products"] as JObject;
+            if (!Same(Str(data, "type"), "ST") || products == null || !products.HasValues) return Result("101");
+            var lineTotals = new Dictionary<JObject, int>();
+            var changes = new List<Action>();
+            var transfers = new HashSet<JObject>();
+            var received = new JArray();
+            foreach (JProperty entry in products.Properties())
+            {
+                var item = entry.Value as JObject;
+                if (item == null) return Result("101");
+                JObject transfer = Items(db, "storetransfers").FirstOrDefault(t => Str(t, "stid") == Str(item, "storetransferlogid").Trim());
+                JObject line = transfer == null ? null : Items(transfer, "lines")
+                    .FirstOrDefault(l => Str(l, "sequence_no") == Str(item, "sequence_no").Trim());
+                if (line == null || !Same(Str(transfer, "status"), "FINALIZED") || !Same(Str(transfer, "tolocation"), location))
+                    return Result("108");
+                JObject product = Product(Str(line, "productid"));
+                if (product == null || Str(item, "productid").Trim() != Str(product, "productid")) return Result("101");
+                int qty;
+                if (!WholeNumber(Str(item, "scanqty"), out qty)) return Result("101");
+                int lineTotal = (lineTotals.ContainsKey(line) ? lineTotals[line] : 0) + qty;
+                if (lineTotal > Qty(line, "pickedqty") - Qty(line, "receivedqty")) return Result("101");
+                lineTotals[line] = lineTotal;
+                string plid = Str(item, "plid").Trim();
+                if (!Items(db, "totes").Any(t => plid != "" && Str(t, "toteid") == plid && Same(Str(t, "location"), location)))
+                    return Result("116");
+                transfers.Add(transfer);
+                if (qty <= 0) continue;
+                string place = Str(transfer, "tolocation");
+                received.Add(new JObject(
+                    new JProperty("stid", Str(transfer, "stid")),
+                    new JProperty("stnumber", Str(transfer, "stnumber")),
+                    new JProperty("sequence_no", Str(line, "sequence_no")),
+                    new JProperty("productid", Str(product, "productid")),
+                    new JProperty("barcode", Str(item, "barcode").Trim()),
+                    new JProperty("qty", qty),
+                    new JProperty("toteid", plid)));
+                changes.Add(() =>
+                {
+                    line["receivedqty"] = Qty(line, "receivedqty") + qty;
+                    if (!(product["stock"] is JObject)) product["stock"] = new JObject();
+                    product["stock"][place] = Qty((JObject)product["stock"], place) + qty;
+                });
+            }
+            foreach (Action change in changes) change();
+            foreach (JObject transfer in transfers)
+                if (Items(transfer, "lines").All(l => Qty(l, "pickedqty") - Qty(l, "receivedqty") <= 0))
+                    transfer["status"] = "RECEIVED";
+            if (!(db["receipts"] is JArray)) db["receipts"] = new JArray();
+            ((JArray)db["receipts"]).Add(new JObject(
+                new JProperty("receiptnum", receiptnum),
+                new JProperty("type", "ST"),
+                new JProperty("username", Str(data, "username").Trim()),
+                new JProperty("time", DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss")),
+                new JProperty("lines", received)));
+            SaveData();
+            JObject r = Result("100");
+            r["saved"] = received.Count.ToString();
+            return r;
+        }
+
+        // The product's own barcode (qty 1) and those attached to it, as [{barcode, qty}].
+        static JArray Barcodes(JObject product)
+        {
+            var list = new JArray();
+            if (Str(product, "barcode").Trim() != "")
+                list.Add(new JObject(new JProperty("barcode", Str(product, "barcode")), new JProperty("qty", "1")));
+            foreach (JObject extra in Items(product, "extrabarcodes"))
+                list.Add(new JObject(new JProperty("barcode", Str(extra, "barcode")), new JProperty("qty", Qty(extra, "qty").ToString())));
+            return list;
+        }
+
+        static bool HasBarcode(JObject product, string barcode)
+        {
+            return barcode.Trim() != "" && Barcodes(product).OfType<JObject>().Any(b => Same(Str(b, "barcode"), barcode));
+        }
+
+        // Letters and digits only, lower case: "WID-100" -> "wid100".
+        static string Stripped(string text)
+        {
+            return new string(text.Where(char.IsLetterOrDigit).ToArray()).ToLowerInvariant();
         }
 
         // ---- helpers ------------------------------------------------------------------------

@@ -1,0 +1,218 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using NorneZo.App_Code.Global;
+using NorneZo.Receiver;
+using Xunit;
+
+namespace NorneZo.Tests
+{
+    /// <summary>
+    /// Receiving against the server stand-in: cara at North Store, where the finalized transfers
+    /// ST-5003 (widget, paint) and ST-5004 (milk, bolts) arrive, and the purchase orders PO-7001..3.
+    /// </summary>
+    [Collection("server")]
+    public class ReceiveTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private const string Widget = "0012345000011";
+        private const string Milk = "0012345000059";
+        private readonly ServerFixture server;
+
+        public ReceiveTests(ServerFixture server)
+        {
+            this.server = server;
+            server.SignIn("cara", "cara123", "North Store");
+        }
+
+        private static T Control<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        /// <summary>
+        /// Calls a handler, then lets the screen repaint as it would between two user actions.
+        /// </summary>
+        private static void Call(Form form, string handler, params object[] args)
+        {
+            form.GetType().GetMethod(handler, Private).Invoke(form, args);
+            Application.DoEvents();
+        }
+
+        private static ReceiveList Receipt(Form form)
+        {
+            return Control<ReceiveList>(form, "receipt");
+        }
+
+        private JObject Data()
+        {
+            return JObject.Parse(File.ReadAllText(server.DataFile));
+        }
+
+        private JToken TransferLine(string stNumber, string productId)
+        {
+            return Data()["storetransfers"].First(t => (string)t["stnumber"] == stNumber)["lines"].First(l => (string)l["productid"] == productId);
+        }
+
+        /// <summary>
+        /// Opens the screen and chooses the tote to receive to.
+        /// </summary>
+        private static frmReceiveByProduct_ST Open()
+        {
+            frmReceiveByProduct_ST form = new frmReceiveByProduct_ST();
+            form.Show();
+            Control<MenuItem>(form, "mnuReceiveTo").PerformClick();
+            Call(form, "TakeScan", "TOTE-N1");
+            Control<Button>(form, "btnToteOK").PerformClick();
+            return form;
+        }
+
+        [Fact]
+        public void ScannedProductsAreReceivedIntoTheTote()
+        {
+            frmReceiveByProduct_ST form = null;
+            List<string> shown = Ui.Run(delegate
+            {
+                form = Open();
+                Call(form, "TakeScan", Widget);
+                Call(form, "TakeScan", Widget);
+                Control<MenuItem>(form, "mnuCompleteProcess").PerformClick();
+            });
+            form.Close();
+
+            Assert.Equal(new[] { Messages.GetString("frmSyncmsgCompByProduct") }, shown);
+            Assert.Equal(2, (int)TransferLine("ST-5003", "9001")["receivedqty"]);
+            Assert.Equal(2, (int)Data()["products"].First(p => (string)p["productid"] == "9001")["stock"]["North Store"]);
+            Assert.Equal("TOTE-N1", Control<Label>(form, "lblTote").Text);
+            Assert.Empty(Receipt(form).Lines.Rows);
+        }
+
+        [Fact]
+        public void AnUnknownBarcodeIsAttachedAndThenCounts()
+        {
+            frmReceiveByProduct_ST form = null;
+            List<string> shown = Ui.Run(delegate
+            {
+                form = Open();
+                Call(form, "TakeScan", "0012345000042");
+                Call(form, "TakeScan", "PAINT-INNER-4");
+                Assert.True(Control<Panel>(form, "pnlAttachBarcode").Visible);
+                Assert.Equal("PAINT-INNER-4", Control<TextBox>(form, "txtBarcode").Text);
+                Control<TextBox>(form, "txtProductStripped").Text = "paint";
+                Call(form, "txtProductStripped_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Control<ListBox>(form, "lbProduct").SelectedIndex = 0;
+                Control<ComboBox>(form, "cbBarcodeType").SelectedIndex = 1;
+                Control<TextBox>(form, "txtBarcodeQty").Text = "3";
+                Control<Button>(form, "btnAttach").PerformClick();
+            });
+            form.Close();
+
+            Assert.Equal(new[] { Statuscodes.GetString("112") }, shown);
+            JToken attached = Data()["products"].First(p => (string)p["productid"] == "9003")["extrabarcodes"].Single(b => (string)b["barcode"] == "PAINT-INNER-4");
+            Assert.Equal("Inner Case Barcode", (string)attached["type"]);
+            DataRow paint = Receipt(form).Lines.Select("PN = 'PAINT-WH5'").Single();
+            Assert.Equal(3, paint["RQ"]);
+            Assert.False(Control<Panel>(form, "pnlAttachBarcode").Visible);
+        }
+
+        [Fact]
+        public void ADiscrepancyIsResolvedBeforeSendingAndAReceiptNumberIsNotUsedTwice()
+        {
+            frmReceiveByProduct_ST form = null;
+            string stNumber = null;
+            string usedReceipt = null;
+            List<string> shown = Ui.Run(delegate
+            {
+                form = Open();
+                Control<CheckBox>(form, "chkShowPopup").Checked = true;
+                Call(form, "TakeScan", Milk);
+                stNumber = (string)Receipt(form).Lines.Rows[0]["ST#"];
+                usedReceipt = Control<TextBox>(form, "txtReceiptNo").Text;
+                Control<MenuItem>(form, "mnuCompleteProcess").PerformClick();
+                DataGrid discrepancy = Control<DataGrid>(form, "dgDiscrepancy");
+                Assert.Single((DataView)discrepancy.DataSource);
+                discrepancy.CurrentCell = new DataGridCell(0, 1);
+                Control<Button>(form, "btnDescripancyPopupOk").PerformClick();
+
+                Call(form, "TakeScan", "0012345000028");
+                Control<TextBox>(form, "txtReceiptNo").Text = usedReceipt;
+                Control<CheckBox>(form, "chkShowPopup").Checked = false;
+                Control<MenuItem>(form, "mnuCompleteProcess").PerformClick();
+            });
+            form.Close();
+
+            Assert.Equal(new[] { Messages.GetString("frmSyncmsgCompByProduct"), Statuscodes.GetString("401") }, shown);
+            JToken milk = TransferLine(stNumber, "9005");
+            Assert.Equal((int)milk["pickedqty"], (int)milk["receivedqty"]);
+            Assert.Single(Receipt(form).Lines.Rows);
+        }
+
+        [Fact]
+        public void AReceiptKeptOnTheDeviceIsRestored()
+        {
+            frmReceiveByProduct_ST form = null;
+            string keptReceipt = null;
+            List<string> shown = Ui.Run(delegate
+            {
+                form = Open();
+                Call(form, "TakeScan", "0012345000028");
+                keptReceipt = Control<TextBox>(form, "txtReceiptNo").Text;
+                Control<MenuItem>(form, "mnuLocalStorage").PerformClick();
+                Assert.Empty(Receipt(form).Lines.Rows);
+                Assert.NotEqual(keptReceipt, Control<TextBox>(form, "txtReceiptNo").Text);
+
+                Control<MenuItem>(form, "mnuLastScanned").PerformClick();
+                DataGrid pending = Control<DataGrid>(form, "dgPendingReceipts");
+                DataTable receipts = ((DataView)pending.DataSource).Table;
+                pending.CurrentCell = new DataGridCell(receipts.Rows.IndexOf(receipts.Select("Receipt = '" + keptReceipt + "'")[0]), 0);
+                Control<Button>(form, "btnPendingRestore").PerformClick();
+            });
+            form.Close();
+
+            Assert.Equal(new[] { Messages.GetString("frmScanmsgFileSaved") }, shown);
+            Assert.Equal(keptReceipt, Control<TextBox>(form, "txtReceiptNo").Text);
+            Assert.Equal("BOLT-M8", Receipt(form).Lines.Rows.Cast<DataRow>().Single()["PN"]);
+            Assert.Empty(ReceiveList.PendingReceipts().Select("Receipt = '" + keptReceipt + "'"));
+        }
+
+        [Fact]
+        public void AppendedPOLinesWithADifferentReceivedQuantityShowAsDiscrepancies()
+        {
+            Receiver.frmReceiveByPO form = new Receiver.frmReceiveByPO();
+            List<string> shown = Ui.Run(delegate
+            {
+                form.Show();
+                TextBox poNumber = Control<TextBox>(form, "txtPONum");
+                foreach (string po in new[] { "PO-9999", "PO-7003", "PO-7002" })
+                {
+                    poNumber.Text = po;
+                    Control<Button>(form, "btnLoadPO").PerformClick();
+                }
+            });
+            Assert.Equal(new[] { Statuscodes.GetString("101"), Statuscodes.GetString("105") }, shown);
+
+            DataTable lines = Control<DataTable>(form, "dtReceivedProducts");
+            DataView discrepancies = (DataView)Control<DataGrid>(form, "dgDiscrepancy").DataSource;
+            DataGrid grid = Control<DataGrid>(form, "dgReceivedProducts");
+            CheckBox checkAll = Control<CheckBox>(form, "chkCheckAll");
+            Ui.Run(delegate
+            {
+                grid.CurrentCell = new DataGridCell(2, 0);
+                Control<CheckBox>(form, "chkAppend").CheckState = CheckState.Checked;
+                Assert.Equal(new object[] { false, false, true }, lines.Rows.Cast<DataRow>().Select(r => r["Append"]));
+                Assert.Equal("9001", discrepancies.Cast<DataRowView>().Single()["productid"]);
+
+                checkAll.CheckState = CheckState.Checked;
+                Assert.Equal(new[] { "9005", "9001" }, discrepancies.Cast<DataRowView>().Select(r => (string)r["productid"]));
+                checkAll.CheckState = CheckState.Unchecked;
+                Assert.Empty(discrepancies);
+            });
+            Assert.Equal(new object[] { false, true, true }, lines.Rows.Cast<DataRow>().Select(r => r["NoLot"]));
+            form.Close();
+        }
+    }
+}
