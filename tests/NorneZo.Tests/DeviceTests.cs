@@ -51,23 +51,6 @@ namespace NorneZo.Tests
             }
         }
 
-        private static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        // Presses at the first point, drags through the rest, lifts at the last.
-        private static void Stroke(Control pad, params int[] xy)
-        {
-            for (int i = 0; i <= xy.Length; i += 2)
-            {
-                string step = i == 0 ? "OnMouseDown" : i == xy.Length ? "OnMouseUp" : "OnMouseMove";
-                int at = Math.Min(i, xy.Length - 2);
-                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, xy[at], xy[at + 1], 0) });
-            }
-        }
-
         [Fact]
         public void DeliverSignedOfflineStoresTheStrokesAsSignatureText()
         {
@@ -90,12 +73,12 @@ namespace NorneZo.Tests
                     {
                         form.Show();
                         Application.DoEvents();
-                        ((TextBox)Field(form, "txtLastName")).Text = "Smith";
-                        Control pad = (Control)Field(form, "_signature");
+                        Ui.Field<TextBox>(form, "txtLastName").Text = "Smith";
+                        Control pad = Ui.Field<Control>(form, "_signature");
                         pad.Refresh();
-                        Stroke(pad, 10, 20, 30, 40, 50, 45);
-                        Stroke(pad, 60, 10);
-                        ((Button)Field(form, "btnSave")).PerformClick();
+                        Ui.Stroke(pad, 10, 20, 30, 40, 50, 45);
+                        Ui.Stroke(pad, 60, 10);
+                        Ui.Field<Button>(form, "btnSave").PerformClick();
                     });
                     Assert.Contains("Data saved to device storage.", shown);
                     Assert.Equal(0, deliveries.Rows.Count);

@@ -39,11 +39,6 @@ namespace NorneZo.Tests
                 CommonFunctions.dtZones.Rows.Add(id, "Zone " + id, "", zoneIds.Contains(id));
         }
 
-        private static T Control<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private JObject Order(string soNumber)
         {
             return (JObject)JObject.Parse(File.ReadAllText(server.DataFile))["salesorders"].First(o => (string)o["sonumber"] == soNumber);
@@ -57,16 +52,16 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form.Show();
-                Control<PickController>(form, "pick").TakeScan("TOTE-7");
-                Control<PickController>(form, "pick").TakeScan(Widget);
-                Control<PickController>(form, "pick").TakeScan(Widget);
-                Control<MenuItem>(form, "mnuSync").PerformClick();
+                Ui.Field<PickController>(form, "pick").TakeScan("TOTE-7");
+                Ui.Field<PickController>(form, "pick").TakeScan(Widget);
+                Ui.Field<PickController>(form, "pick").TakeScan(Widget);
+                Ui.Field<MenuItem>(form, "mnuSync").PerformClick();
             });
             Assert.Empty(shown);
-            Assert.True(Control<Panel>(form, "pnlDiscripancyPopup").Visible);
-            Assert.Equal(3, ((DataView)Control<DataGrid>(form, "dgDiscrepancy").DataSource).Count);
+            Assert.True(Ui.Field<Panel>(form, "pnlDiscripancyPopup").Visible);
+            Assert.Equal(3, ((DataView)Ui.Field<DataGrid>(form, "dgDiscrepancy").DataSource).Count);
 
-            Ui.Run(Control<Button>(form, "btnNotifySave").PerformClick);
+            Ui.Run(Ui.Field<Button>(form, "btnNotifySave").PerformClick);
             form.Close();
 
             JObject line = (JObject)Order("SO-2001")["lines"][0];
@@ -74,7 +69,7 @@ namespace NorneZo.Tests
             Assert.Equal("TOTE-7", (string)line["puttotebarcode"]);
             Assert.Contains(Order("SO-2001")["shortages"], s => (string)s["sequence_no"] == "1" && (int)s["qty"] == 1);
             Assert.Contains(Order("SO-2002")["shortages"], s => (string)s["sequence_no"] == "1" && (int)s["qty"] == 5);
-            Assert.Equal("2", Control<Label>(form, "lblNoofSendValue").Text);
+            Assert.Equal("2", Ui.Field<Label>(form, "lblNoofSendValue").Text);
         }
 
         [Fact]
@@ -85,10 +80,10 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form.Show();
-                Control<CheckBox>(form, "chkToteRequire").CheckState = CheckState.Unchecked;
+                Ui.Field<CheckBox>(form, "chkToteRequire").CheckState = CheckState.Unchecked;
                 for (int i = 0; i < 6; i++)
-                    Control<PickController>(form, "pick").TakeScan(Milk);
-                Control<MenuItem>(form, "mnuSync").PerformClick();
+                    Ui.Field<PickController>(form, "pick").TakeScan(Milk);
+                Ui.Field<MenuItem>(form, "mnuSync").PerformClick();
             });
             form.Close();
 
@@ -162,14 +157,14 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form.Show();
-                Control<CheckBox>(form, "chkToteRequire").CheckState = CheckState.Unchecked;
-                Control<PickController>(form, "pick").TakeScan(Milk);
-                Control<PickController>(form, "pick").TakeScan(Milk);
-                Control<MenuItem>(form, "mnuSync").PerformClick();
-                DataGrid discrepancy = Control<DataGrid>(form, "dgDiscrepancy");
+                Ui.Field<CheckBox>(form, "chkToteRequire").CheckState = CheckState.Unchecked;
+                Ui.Field<PickController>(form, "pick").TakeScan(Milk);
+                Ui.Field<PickController>(form, "pick").TakeScan(Milk);
+                Ui.Field<MenuItem>(form, "mnuSync").PerformClick();
+                DataGrid discrepancy = Ui.Field<DataGrid>(form, "dgDiscrepancy");
                 Assert.Single((DataView)discrepancy.DataSource);
                 discrepancy.CurrentCell = new DataGridCell(0, 1);
-                Control<Button>(form, "btnDescripancyPopupOk").PerformClick();
+                Ui.Field<Button>(form, "btnDescripancyPopupOk").PerformClick();
             });
             form.Close();
 
@@ -188,10 +183,10 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form.Show();
-                Control<MenuItem>(form, "mnuSync").PerformClick();
-                DataView lines = (DataView)Control<DataGrid>(form, "dgDiscrepancy").DataSource;
-                CheckBox cancelAll = Control<CheckBox>(form, "chkCancelAll");
-                CheckBox allLeave = Control<CheckBox>(form, "chkAllLeave");
+                Ui.Field<MenuItem>(form, "mnuSync").PerformClick();
+                DataView lines = (DataView)Ui.Field<DataGrid>(form, "dgDiscrepancy").DataSource;
+                CheckBox cancelAll = Ui.Field<CheckBox>(form, "chkCancelAll");
+                CheckBox allLeave = Ui.Field<CheckBox>(form, "chkAllLeave");
 
                 cancelAll.CheckState = CheckState.Checked;
                 Assert.All(lines.Cast<DataRowView>(), line => Assert.True((bool)line["Cancel"]));
@@ -201,8 +196,8 @@ namespace NorneZo.Tests
                 cancelAll.CheckState = CheckState.Checked;
                 Assert.False(allLeave.Checked);
 
-                Control<Button>(form, "btnDescripancyPopupOk").PerformClick();
-                Assert.True(Control<Panel>(form, "pnlDiscripancyPopup").Visible);
+                Ui.Field<Button>(form, "btnDescripancyPopupOk").PerformClick();
+                Assert.True(Ui.Field<Panel>(form, "pnlDiscripancyPopup").Visible);
             });
             form.Close();
 

@@ -29,11 +29,6 @@ namespace NorneZo.Tests
             server.SignIn("cara", "cara123", "North Store");
         }
 
-        private static T Control<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, Private).GetValue(form);
-        }
-
         /// <summary>
         /// Calls a handler, then lets the screen repaint as it would between two user actions.
         /// </summary>
@@ -45,7 +40,7 @@ namespace NorneZo.Tests
 
         private static ReceiveList Receipt(Form form)
         {
-            return Control<ReceiveList>(form, "receipt");
+            return Ui.Field<ReceiveList>(form, "receipt");
         }
 
         private JObject Data()
@@ -65,9 +60,9 @@ namespace NorneZo.Tests
         {
             frmReceiveByProduct_ST form = new frmReceiveByProduct_ST();
             form.Show();
-            Control<MenuItem>(form, "mnuReceiveTo").PerformClick();
+            Ui.Field<MenuItem>(form, "mnuReceiveTo").PerformClick();
             Call(form, "TakeScan", "TOTE-N1");
-            Control<Button>(form, "btnToteOK").PerformClick();
+            Ui.Field<Button>(form, "btnToteOK").PerformClick();
             return form;
         }
 
@@ -80,14 +75,14 @@ namespace NorneZo.Tests
                 form = Open();
                 Call(form, "TakeScan", Widget);
                 Call(form, "TakeScan", Widget);
-                Control<MenuItem>(form, "mnuCompleteProcess").PerformClick();
+                Ui.Field<MenuItem>(form, "mnuCompleteProcess").PerformClick();
             });
             form.Close();
 
             Assert.Equal(new[] { Messages.GetString("frmSyncmsgCompByProduct") }, shown);
             Assert.Equal(2, (int)TransferLine("ST-5003", "9001")["receivedqty"]);
             Assert.Equal(2, (int)Data()["products"].First(p => (string)p["productid"] == "9001")["stock"]["North Store"]);
-            Assert.Equal("TOTE-N1", Control<Label>(form, "lblTote").Text);
+            Assert.Equal("TOTE-N1", Ui.Field<Label>(form, "lblTote").Text);
             Assert.Empty(Receipt(form).Lines.Rows);
         }
 
@@ -100,14 +95,14 @@ namespace NorneZo.Tests
                 form = Open();
                 Call(form, "TakeScan", "0012345000042");
                 Call(form, "TakeScan", "PAINT-INNER-4");
-                Assert.True(Control<Panel>(form, "pnlAttachBarcode").Visible);
-                Assert.Equal("PAINT-INNER-4", Control<TextBox>(form, "txtBarcode").Text);
-                Control<TextBox>(form, "txtProductStripped").Text = "paint";
+                Assert.True(Ui.Field<Panel>(form, "pnlAttachBarcode").Visible);
+                Assert.Equal("PAINT-INNER-4", Ui.Field<TextBox>(form, "txtBarcode").Text);
+                Ui.Field<TextBox>(form, "txtProductStripped").Text = "paint";
                 Call(form, "txtProductStripped_KeyDown", null, new KeyEventArgs(Keys.Enter));
-                Control<ListBox>(form, "lbProduct").SelectedIndex = 0;
-                Control<ComboBox>(form, "cbBarcodeType").SelectedIndex = 1;
-                Control<TextBox>(form, "txtBarcodeQty").Text = "3";
-                Control<Button>(form, "btnAttach").PerformClick();
+                Ui.Field<ListBox>(form, "lbProduct").SelectedIndex = 0;
+                Ui.Field<ComboBox>(form, "cbBarcodeType").SelectedIndex = 1;
+                Ui.Field<TextBox>(form, "txtBarcodeQty").Text = "3";
+                Ui.Field<Button>(form, "btnAttach").PerformClick();
             });
             form.Close();
 
@@ -116,7 +111,7 @@ namespace NorneZo.Tests
             Assert.Equal("Inner Case Barcode", (string)attached["type"]);
             DataRow paint = Receipt(form).Lines.Select("PN = 'PAINT-WH5'").Single();
             Assert.Equal(3, paint["RQ"]);
-            Assert.False(Control<Panel>(form, "pnlAttachBarcode").Visible);
+            Assert.False(Ui.Field<Panel>(form, "pnlAttachBarcode").Visible);
         }
 
         [Fact]
@@ -128,20 +123,20 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form = Open();
-                Control<CheckBox>(form, "chkShowPopup").Checked = true;
+                Ui.Field<CheckBox>(form, "chkShowPopup").Checked = true;
                 Call(form, "TakeScan", Milk);
                 stNumber = (string)Receipt(form).Lines.Rows[0]["ST#"];
-                usedReceipt = Control<TextBox>(form, "txtReceiptNo").Text;
-                Control<MenuItem>(form, "mnuCompleteProcess").PerformClick();
-                DataGrid discrepancy = Control<DataGrid>(form, "dgDiscrepancy");
+                usedReceipt = Ui.Field<TextBox>(form, "txtReceiptNo").Text;
+                Ui.Field<MenuItem>(form, "mnuCompleteProcess").PerformClick();
+                DataGrid discrepancy = Ui.Field<DataGrid>(form, "dgDiscrepancy");
                 Assert.Single((DataView)discrepancy.DataSource);
                 discrepancy.CurrentCell = new DataGridCell(0, 1);
-                Control<Button>(form, "btnDescripancyPopupOk").PerformClick();
+                Ui.Field<Button>(form, "btnDescripancyPopupOk").PerformClick();
 
                 Call(form, "TakeScan", "0012345000028");
-                Control<TextBox>(form, "txtReceiptNo").Text = usedReceipt;
-                Control<CheckBox>(form, "chkShowPopup").Checked = false;
-                Control<MenuItem>(form, "mnuCompleteProcess").PerformClick();
+                Ui.Field<TextBox>(form, "txtReceiptNo").Text = usedReceipt;
+                Ui.Field<CheckBox>(form, "chkShowPopup").Checked = false;
+                Ui.Field<MenuItem>(form, "mnuCompleteProcess").PerformClick();
             });
             form.Close();
 
@@ -160,21 +155,21 @@ namespace NorneZo.Tests
             {
                 form = Open();
                 Call(form, "TakeScan", "0012345000028");
-                keptReceipt = Control<TextBox>(form, "txtReceiptNo").Text;
-                Control<MenuItem>(form, "mnuLocalStorage").PerformClick();
+                keptReceipt = Ui.Field<TextBox>(form, "txtReceiptNo").Text;
+                Ui.Field<MenuItem>(form, "mnuLocalStorage").PerformClick();
                 Assert.Empty(Receipt(form).Lines.Rows);
-                Assert.NotEqual(keptReceipt, Control<TextBox>(form, "txtReceiptNo").Text);
+                Assert.NotEqual(keptReceipt, Ui.Field<TextBox>(form, "txtReceiptNo").Text);
 
-                Control<MenuItem>(form, "mnuLastScanned").PerformClick();
-                DataGrid pending = Control<DataGrid>(form, "dgPendingReceipts");
+                Ui.Field<MenuItem>(form, "mnuLastScanned").PerformClick();
+                DataGrid pending = Ui.Field<DataGrid>(form, "dgPendingReceipts");
                 DataTable receipts = ((DataView)pending.DataSource).Table;
                 pending.CurrentCell = new DataGridCell(receipts.Rows.IndexOf(receipts.Select("Receipt = '" + keptReceipt + "'")[0]), 0);
-                Control<Button>(form, "btnPendingRestore").PerformClick();
+                Ui.Field<Button>(form, "btnPendingRestore").PerformClick();
             });
             form.Close();
 
             Assert.Equal(new[] { Messages.GetString("frmScanmsgFileSaved") }, shown);
-            Assert.Equal(keptReceipt, Control<TextBox>(form, "txtReceiptNo").Text);
+            Assert.Equal(keptReceipt, Ui.Field<TextBox>(form, "txtReceiptNo").Text);
             Assert.Equal("BOLT-M8", Receipt(form).Lines.Rows.Cast<DataRow>().Single()["PN"]);
             Assert.Empty(ReceiveList.PendingReceipts().Select("Receipt = '" + keptReceipt + "'"));
         }
@@ -186,23 +181,23 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 form.Show();
-                TextBox poNumber = Control<TextBox>(form, "txtPONum");
+                TextBox poNumber = Ui.Field<TextBox>(form, "txtPONum");
                 foreach (string po in new[] { "PO-9999", "PO-7003", "PO-7002" })
                 {
                     poNumber.Text = po;
-                    Control<Button>(form, "btnLoadPO").PerformClick();
+                    Ui.Field<Button>(form, "btnLoadPO").PerformClick();
                 }
             });
             Assert.Equal(new[] { Statuscodes.GetString("101"), Statuscodes.GetString("105") }, shown);
 
-            DataTable lines = Control<DataTable>(form, "dtReceivedProducts");
-            DataView discrepancies = (DataView)Control<DataGrid>(form, "dgDiscrepancy").DataSource;
-            DataGrid grid = Control<DataGrid>(form, "dgReceivedProducts");
-            CheckBox checkAll = Control<CheckBox>(form, "chkCheckAll");
+            DataTable lines = Ui.Field<DataTable>(form, "dtReceivedProducts");
+            DataView discrepancies = (DataView)Ui.Field<DataGrid>(form, "dgDiscrepancy").DataSource;
+            DataGrid grid = Ui.Field<DataGrid>(form, "dgReceivedProducts");
+            CheckBox checkAll = Ui.Field<CheckBox>(form, "chkCheckAll");
             Ui.Run(delegate
             {
                 grid.CurrentCell = new DataGridCell(2, 0);
-                Control<CheckBox>(form, "chkAppend").CheckState = CheckState.Checked;
+                Ui.Field<CheckBox>(form, "chkAppend").CheckState = CheckState.Checked;
                 Assert.Equal(new object[] { false, false, true }, lines.Rows.Cast<DataRow>().Select(r => r["Append"]));
                 Assert.Equal("9001", discrepancies.Cast<DataRowView>().Single()["productid"]);
 

@@ -28,11 +28,6 @@ namespace NorneZo.Tests
             this.server = server;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
-        }
-
         private static List<string> Column(DataTable table, string column)
         {
             return table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToList();
@@ -71,7 +66,7 @@ namespace NorneZo.Tests
             typeof(frmMain).GetMethod("CreateDataTable", Private).Invoke(null, null);
             CommonFunctions.GetAvalilableZones("Main Warehouse");
             int index = Column(CommonFunctions.dtZones, "zonename").IndexOf(zoneName);
-            ComboBox zones = Field<ComboBox>(form, "cmbZone");
+            ComboBox zones = Ui.Field<ComboBox>(form, "cmbZone");
             return Ui.Run(delegate
             {
                 form.Show();
@@ -86,9 +81,9 @@ namespace NorneZo.Tests
         {
             WMS.frmTest form = new WMS.frmTest();
             List<string> shown = SelectWmsZone(form, "Zone A");   // Aisle A1 and Aisle A2
-            ComboBox level1 = Field<ComboBox>(form, "cmbLevel1");
-            Label count = Field<Label>(form, "lblLevel1");
-            DataTable nodes = Field<DataTable>(form, "dtNodes");
+            ComboBox level1 = Ui.Field<ComboBox>(form, "cmbLevel1");
+            Label count = Ui.Field<Label>(form, "lblLevel1");
+            DataTable nodes = Ui.Field<DataTable>(form, "dtNodes");
             form.Close();
 
             Assert.Empty(shown);
@@ -120,7 +115,7 @@ namespace NorneZo.Tests
             List<string> shown = Ui.Run(delegate
             {
                 jobs.Show();
-                Field<Button>(jobs, "btnDeliver").PerformClick();
+                Ui.Field<Button>(jobs, "btnDeliver").PerformClick();
                 Application.DoEvents();
             });
             Driver.frmDeliver deliver = CommonFunctions.objfrmDeliver;
@@ -129,16 +124,10 @@ namespace NorneZo.Tests
 
             shown.AddRange(Ui.Run(delegate
             {
-                Field<TextBox>(deliver, "txtLastName").Text = lastName;
-                SignatureControl pad = Field<SignatureControl>(deliver, "_signature");
-                int x = 10;
-                foreach (string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseMove", "OnMouseUp" })
-                {
-                    x += 5;
-                    typeof(Control).GetMethod(step, Private).Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 20, 0) });
-                    Application.DoEvents();
-                }
-                Field<Button>(deliver, "btnSave").PerformClick();
+                Ui.Field<TextBox>(deliver, "txtLastName").Text = lastName;
+                SignatureControl pad = Ui.Field<SignatureControl>(deliver, "_signature");
+                Ui.Stroke(pad, 15, 20, 20, 20, 25, 20, 30, 20);
+                Ui.Field<Button>(deliver, "btnSave").PerformClick();
             }));
             jobs.Close();
             Assert.Null(CommonFunctions.objfrmDeliver);   // Save closes the sign-off screen

@@ -103,6 +103,30 @@ namespace NorneZo.Tests
             return texts;
         }
 
+        /// <summary>
+        /// A screen's private field: a control, or what it works with.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// A stroke on a pen control: pressed at the first point, dragged through the rest,
+        /// lifted at the last.
+        /// </summary>
+        public static void Stroke(Control pad, params int[] xy)
+        {
+            for (int i = 0; i <= xy.Length; i += 2)
+            {
+                string step = i == 0 ? "OnMouseDown" : i == xy.Length ? "OnMouseUp" : "OnMouseMove";
+                int at = Math.Min(i, xy.Length - 2);
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, xy[at], xy[at + 1], 0) });
+                Application.DoEvents();
+            }
+        }
+
         private static IEnumerable<Form> ApplicationOpenForms()
         {
             foreach (Form form in Application.OpenForms)
