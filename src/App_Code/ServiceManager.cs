@@ -50,6 +50,9 @@ namespace NorneZo.App_Code
             return "";
         }
 
+        /// <summary>
+        /// Each call opens and disposes its own proxy, so nothing is held between calls.
+        /// </summary>
         public void Dispose()
         {
         }
