@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 bash scripts/setup.sh
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
-  Xvfb :99 -screen 0 640x480x24 >/dev/null 2>&1 &
+  Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   sleep 1
 fi
 mono stubs/ConnectServer/bin/Debug/ConnectServer.exe 8090 &
