@@ -11,6 +11,7 @@ namespace NorneZo.Receiver
         private System.Windows.Forms.CheckBox chkCheckAll;
         private System.Windows.Forms.Label lblDiscrepancy;
         private System.Windows.Forms.DataGrid dgDiscrepancy;
+        private System.Windows.Forms.DataGridTableStyle dgtsDiscrepancy;
         private System.Windows.Forms.Button btnClose;
 
         protected override void Dispose(bool disposing)
@@ -32,6 +33,7 @@ namespace NorneZo.Receiver
             this.chkCheckAll = new System.Windows.Forms.CheckBox();
             this.lblDiscrepancy = new System.Windows.Forms.Label();
             this.dgDiscrepancy = new System.Windows.Forms.DataGrid();
+            this.dgtsDiscrepancy = new System.Windows.Forms.DataGridTableStyle();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -99,6 +101,7 @@ namespace NorneZo.Receiver
             this.dgDiscrepancy.Name = "dgDiscrepancy";
             this.dgDiscrepancy.ReadOnly = true;
             this.dgDiscrepancy.Size = new System.Drawing.Size(235, 80);
+            this.dgDiscrepancy.TableStyles.Add(this.dgtsDiscrepancy);
             // 
             // btnClose
             // 

@@ -1,5 +1,6 @@
 using NorneZo.App_Code;
 using NorneZo.App_Code.Global;
+using NorneZo.Picker;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -71,12 +72,13 @@ namespace NorneZo.Receiver
         }
 
         /// <summary>
-        /// The appended lines whose received quantity differs from the ordered one; the view
-        /// follows the lines as Append changes.
+        /// A copy of the appended lines whose received quantity differs from the ordered one, by
+        /// PN, OQ and RQ; bound again after Append changes. Not a live view: Mono's DataGrid fails
+        /// on rows that come into a bound view.
         /// </summary>
         private void BindDiscrepanacyGrid()
         {
-            dgDiscrepancy.DataSource = new DataView(dtReceivedProducts, "Append = true AND RQ <> OQ", "", DataViewRowState.CurrentRows) { AllowNew = false };
+            PickScreen.SetColumns(dgDiscrepancy, dgtsDiscrepancy, new DataView(dtReceivedProducts, "Append = true AND RQ <> OQ", "", DataViewRowState.CurrentRows).ToTable().DefaultView, "PN", "OQ", "RQ");
         }
 
         /// <summary>
@@ -121,8 +123,8 @@ namespace NorneZo.Receiver
             {
                 if (chkCheckAll.Checked == true)
                 {
-                    // Sets Append on every row of dtReceivedProducts but does not refresh the
-                    // discrepancy grid. Errors are swallowed without a beep or message.
+                    // Sets Append on every row of dtReceivedProducts; the discrepancy grid is
+                    // bound again below. Errors are swallowed without a beep or message.
                     for (int i = 0; i < dtReceivedProducts.Rows.Count; i++)
                     {
                         dtReceivedProducts.Rows[i]["Append"] = true;
@@ -135,6 +137,7 @@ namespace NorneZo.Receiver
                         dtReceivedProducts.Rows[i]["Append"] = false;
                     }
                 }
+                BindDiscrepanacyGrid();
             }
             catch
             {

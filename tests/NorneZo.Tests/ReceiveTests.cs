@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -191,20 +192,27 @@ namespace NorneZo.Tests
             Assert.Equal(new[] { Statuscodes.GetString("101"), Statuscodes.GetString("105") }, shown);
 
             DataTable lines = Ui.Field<DataTable>(form, "dtReceivedProducts");
-            DataView discrepancies = (DataView)Ui.Field<DataGrid>(form, "dgDiscrepancy").DataSource;
+            DataGrid discrepancy = Ui.Field<DataGrid>(form, "dgDiscrepancy");
             DataGrid grid = Ui.Field<DataGrid>(form, "dgReceivedProducts");
             CheckBox checkAll = Ui.Field<CheckBox>(form, "chkCheckAll");
+            // Taps each row the grid is bound to now and reads its PN there.
+            Func<string[]> discrepancies = () => Enumerable.Range(0, discrepancy.BindingContext[discrepancy.DataSource].Count).Select(row =>
+            {
+                discrepancy.CurrentCell = new DataGridCell(row, 0);
+                Assert.Equal(row, discrepancy.CurrentRowIndex);
+                return (string)discrepancy[row, 0];
+            }).ToArray();
             Ui.Run(delegate
             {
                 grid.CurrentCell = new DataGridCell(2, 0);
                 Ui.Field<CheckBox>(form, "chkAppend").CheckState = CheckState.Checked;
                 Assert.Equal(new object[] { false, false, true }, lines.Rows.Cast<DataRow>().Select(r => r["Append"]));
-                Assert.Equal("9001", discrepancies.Cast<DataRowView>().Single()["productid"]);
+                Assert.Equal(new[] { "WID-100" }, discrepancies());
 
                 checkAll.CheckState = CheckState.Checked;
-                Assert.Equal(new[] { "9005", "9001" }, discrepancies.Cast<DataRowView>().Select(r => (string)r["productid"]));
+                Assert.Equal(new[] { "MILK-2L", "WID-100" }, discrepancies());
                 checkAll.CheckState = CheckState.Unchecked;
-                Assert.Empty(discrepancies);
+                Assert.Empty(discrepancies());
             });
             Assert.Equal(new object[] { false, true, true }, lines.Rows.Cast<DataRow>().Select(r => r["NoLot"]));
             form.Close();
