@@ -77,7 +77,8 @@ namespace NorneZo.Picker
 
         /// <summary>
         /// Binds the grid again after rows came or went: Mono's DataGrid goes on editing a row it
-        /// has not laid out, and fails when it loses the focus.
+        /// has not laid out, and fails when it loses the focus. Also after values changed: it
+        /// does not repaint the row it is editing.
         /// </summary>
         public static void Rebind(DataGrid grid)
         {

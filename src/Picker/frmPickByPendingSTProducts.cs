@@ -224,13 +224,15 @@ namespace NorneZo.Picker
         }
 
         /// <summary>
-        /// Switches the current short line between cancelled and left open on the transfer.
+        /// Switches the current short line between cancelled and left open on the transfer; the
+        /// grid is bound again to show it.
         /// </summary>
         private void dgDiscrepancy_CurrentCellChanged(object sender, EventArgs e)
         {
             DataView lines = (DataView)dgDiscrepancy.DataSource;
             if (dgDiscrepancy.CurrentRowIndex >= 0 && dgDiscrepancy.CurrentRowIndex < lines.Count)
                 lines[dgDiscrepancy.CurrentRowIndex]["Cancel"] = !(bool)lines[dgDiscrepancy.CurrentRowIndex]["Cancel"];
+            PickScreen.Rebind(dgDiscrepancy);
         }
 
         private void chkCancelAll_CheckStateChanged(object sender, EventArgs e)
@@ -249,6 +251,7 @@ namespace NorneZo.Picker
         {
             foreach (DataRowView line in (DataView)dgDiscrepancy.DataSource)
                 line["Cancel"] = isCancel;
+            PickScreen.Rebind(dgDiscrepancy);
             other.CheckState = CheckState.Unchecked;
         }
 

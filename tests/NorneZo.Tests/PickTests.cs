@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -184,15 +186,27 @@ namespace NorneZo.Tests
             {
                 form.Show();
                 Ui.Field<MenuItem>(form, "mnuSync").PerformClick();
-                DataView lines = (DataView)Ui.Field<DataGrid>(form, "dgDiscrepancy").DataSource;
+                DataGrid grid = Ui.Field<DataGrid>(form, "dgDiscrepancy");
+                DataView lines = (DataView)grid.DataSource;
                 CheckBox cancelAll = Ui.Field<CheckBox>(form, "chkCancelAll");
                 CheckBox allLeave = Ui.Field<CheckBox>(form, "chkAllLeave");
+                // Each line's Cancel value, each cell repainted since the last change.
+                List<Rectangle> repainted = new List<Rectangle>();
+                grid.Invalidated += (sender, e) => repainted.Add(e.InvalidRect);
+                Func<bool[]> shown = () =>
+                {
+                    Assert.All(Enumerable.Range(0, lines.Count), row => Assert.Contains(repainted, r => r.IntersectsWith(grid.GetCellBounds(row, 4))));
+                    repainted.Clear();
+                    return lines.Cast<DataRowView>().Select(line => (bool)line["Cancel"]).ToArray();
+                };
 
                 cancelAll.CheckState = CheckState.Checked;
-                Assert.All(lines.Cast<DataRowView>(), line => Assert.True((bool)line["Cancel"]));
+                Assert.Equal(new[] { true, true }, shown());
                 allLeave.CheckState = CheckState.Checked;
-                Assert.All(lines.Cast<DataRowView>(), line => Assert.False((bool)line["Cancel"]));
+                Assert.Equal(new[] { false, false }, shown());
                 Assert.False(cancelAll.Checked);
+                grid.CurrentCell = new DataGridCell(1, 1);
+                Assert.Equal(new[] { false, true }, shown());
                 cancelAll.CheckState = CheckState.Checked;
                 Assert.False(allLeave.Checked);
 
