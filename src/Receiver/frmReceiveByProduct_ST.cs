@@ -214,7 +214,17 @@ namespace NorneZo.Receiver
                 return;
             }
             bool isUnknown;
-            string refusal = receipt.Scan(barcode, out isUnknown);
+            string refusal;
+            try
+            {
+                refusal = receipt.Scan(barcode, out isUnknown);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.LogError(ex);
+                ShowAlert(Messages.GetString("frmMainNofetchdataError"));
+                return;
+            }
             if (isUnknown)
                 OpenAttachBarcode(barcode.Trim());
             else if (refusal != "")
@@ -244,7 +254,16 @@ namespace NorneZo.Receiver
         {
             if (e.KeyCode != Keys.Enter)
                 return;
-            dtSearchProducts = ReceiveList.SearchProducts(txtProductStripped.Text.Trim());
+            try
+            {
+                dtSearchProducts = ReceiveList.SearchProducts(txtProductStripped.Text.Trim());
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.LogError(ex);
+                ShowAlert(Messages.GetString("frmMainNofetchdataError"));
+                return;
+            }
             if (dtSearchProducts.Rows.Count == 0)
             {
                 ShowAlert(Statuscodes.GetString("101"));

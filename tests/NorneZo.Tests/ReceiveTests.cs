@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using NorneZo.App_Code;
 using NorneZo.App_Code.Global;
 using NorneZo.Receiver;
 using Xunit;
@@ -112,6 +113,30 @@ namespace NorneZo.Tests
             Assert.Equal("Inner Case Barcode", (string)attached["type"]);
             DataRow paint = Receipt(form).Lines.Select("PN = 'PAINT-WH5'").Single();
             Assert.Equal(3, paint["RQ"]);
+            Assert.False(Ui.Field<Panel>(form, "pnlAttachBarcode").Visible);
+        }
+
+        [Fact]
+        public void AnUnknownBarcodeAndAProductSearchAreReportedWhileTheServerIsUnreachable()
+        {
+            string log = Path.Combine(CommonFunctions.strcurFolder, "ErrorLog.txt");
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            frmReceiveByProduct_ST form = null;
+            List<string> shown = Ui.Run(delegate
+            {
+                form = Open();
+                using (new TempSetting("ServerIpAddress", "127.0.0.1:1"))
+                {
+                    Call(form, "TakeScan", "0012345999999");
+                    Call(form, "TakeScan", Widget);
+                    Call(form, "txtProductStripped_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                }
+            });
+            form.Close();
+
+            Assert.Equal(new[] { Messages.GetString("frmMainNofetchdataError"), Messages.GetString("frmMainNofetchdataError") }, shown);
+            Assert.True(new FileInfo(log).Length > logged);
+            Assert.Equal(1, Receipt(form).Lines.Rows.Cast<DataRow>().Single()["RQ"]);
             Assert.False(Ui.Field<Panel>(form, "pnlAttachBarcode").Visible);
         }
 
