@@ -109,7 +109,7 @@ namespace NorneZo.Tests
         [Fact]
         public void LoadInventoryBatchIsSavedListedReadAndDeleted()
         {
-            // The 6th field, linecode, comes from LN (it once came from PN).
+            // The 6th field, linecode, comes from LN.
             SaveReadDelete(Load, "W|Aisle|1|B1|P1|L1|6|LOC|W", "W|Aisle|2|B2|P2|L2|8|LOC|W");
         }
 
@@ -143,11 +143,11 @@ namespace NorneZo.Tests
         [Fact]
         public void AppendingAnRgnAgainReplacesOnlyThatRgn()
         {
-            string user = "u" + Id(), r1 = "R1" + user, r2 = "R2" + user;
-            AppendRGNLog(Rgn(r1, "Acme", 2), user);
+            string user = "O'Brien" + Id(), r1 = "R'1" + user, r2 = "R2" + user;
+            AppendRGNLog(Rgn(r1, "O'Hara", 2), user);
             AppendRGNLog(Rgn(r2, "Beta", 1), user);
-            Assert.True(AppendRGNLog(Rgn(r1, "Acme2", 1), user));
-            Assert.Equal(new[] { r1 + "|Acme2|#Acme2", r2 + "|Beta|#Beta" }, Rows(GetRGNLogsData(user)).OrderBy(s => s));
+            Assert.True(AppendRGNLog(Rgn(r1, "O'Neil", 1), user));
+            Assert.Equal(new[] { r1 + "|O'Neil|#O'Neil", r2 + "|Beta|#Beta" }, Rows(GetRGNLogsData(user)).OrderBy(s => s));
             Assert.Single(Rows(GetRGNLogsProductData(user, r1)));
             DeleteData(user); DeleteProductData(r1); DeleteProductData(r2);
         }
@@ -155,13 +155,13 @@ namespace NorneZo.Tests
         [Fact]
         public void VendorsAndPaymentMethodsAreUpsertedAndListed()
         {
-            string vendor = "V" + Id(), type = "T" + Id();
+            string vendor = "V'" + Id(), type = "T" + Id();
             try
             {
                 Assert.True(SaveVendorDataLocally(new Dictionary<string, object> { { "vendorid", " " + vendor + " " }, { "vendorname", "Acme " } }));
                 Assert.True(HasVendorExists(vendor));
-                SaveVendorDataLocally(new Dictionary<string, object> { { "vendorid", vendor }, { "vendorname", "Acme Two" } });
-                Assert.Equal(new[] { vendor + "|Acme Two" }, Rows(GetVendorListFromDB(), 0).Where(v => v.StartsWith(vendor)));
+                SaveVendorDataLocally(new Dictionary<string, object> { { "vendorid", vendor }, { "vendorname", "O'Neil" } });
+                Assert.Equal(new[] { vendor + "|O'Neil" }, Rows(GetVendorListFromDB(), 0).Where(v => v.StartsWith(vendor)));
                 foreach (string method in new[] { " Cash ", "Cash", "Card" })
                     SavePaymentMethodDataLocally(new Dictionary<string, object> { { "paymentmethod", method } }, type);
                 Assert.Equal(new[] { "Cash", "Card" }, Rows(GetPaymentMethodListFromDB(type), 0));
@@ -181,7 +181,7 @@ namespace NorneZo.Tests
         [Fact]
         public void VemLogIsStoredReadAndDeleted()
         {
-            string driver = "d" + Id();
+            string driver = "O'Brien" + Id();
             Assert.True(AppendVEMLog(Vem(driver)));
             Assert.Equal(new[] { "v|n|p|m|e|" + driver + "|d|c" }, Rows(GetVEMLogsData(driver)));
             Assert.True(DeleteVEMData(driver));
@@ -196,13 +196,13 @@ namespace NorneZo.Tests
         [Fact]
         public void DeliveryLogIsReplacedPerOrderReadAndDeleted()
         {
-            string user = "u" + Id();
-            Assert.True(DeliverylogManager.AppendDeliveryLog(user, Delivery("Smith", "SO1", "SO2")));
-            Assert.True(DeliverylogManager.AppendDeliveryLog(user, Delivery("Brown", "SO1")));
+            string user = "O'Brien" + Id();
+            Assert.True(DeliverylogManager.AppendDeliveryLog(user, Delivery("Smith", "SO'1", "SO2")));
+            Assert.True(DeliverylogManager.AppendDeliveryLog(user, Delivery("O'Hara", "SO'1")));
             DataTable logs = DeliverylogManager.GetDeliveryLogsData(user);
             Assert.NotNull(logs);
-            Assert.Equal(new[] { "DSO1|SO1|Brown|G|S|X|R|2|T", "DSO2|SO2|Smith|G|S|X|R|2|T" }, Rows(logs).OrderBy(s => s));
-            Assert.True(DeliverylogManager.DeleteData(user, "SO1"));
+            Assert.Equal(new[] { "DSO'1|SO'1|O'Hara|G|S|X|R|2|T", "DSO2|SO2|Smith|G|S|X|R|2|T" }, Rows(logs).OrderBy(s => s));
+            Assert.True(DeliverylogManager.DeleteData(user, "SO'1"));
             Assert.Equal(new[] { "DSO2|SO2|Smith|G|S|X|R|2|T" }, Rows(DeliverylogManager.GetDeliveryLogsData(user)));
             DeliverylogManager.DeleteData(user, "SO2");
         }
@@ -241,33 +241,6 @@ namespace NorneZo.Tests
                     Assert.Equal(new[] { last - 1, last - 2, last - 3 }, Batches(store.Pending()));
                 for (int b = last - 4; b <= last; b++) store.Delete(b);
             }
-        }
-
-        [Fact]
-        public void NamesWithQuotesRoundTrip()
-        {
-            string user = "O'Brien" + Id(), rgn = "R'" + user, vendor = "V'" + user;
-            DeliverylogManager.AppendDeliveryLog(user, Delivery("O'Hara", "SO'1"));
-            Assert.Equal(new[] { "DSO'1|SO'1|O'Hara|G|S|X|R|2|T" }, Rows(DeliverylogManager.GetDeliveryLogsData(user)));
-            DeliverylogManager.DeleteData(user, "SO'1");
-            Assert.Equal(0, DeliverylogManager.GetDeliveryLogsData(user).Rows.Count);
-
-            AppendRGNLog(Rgn(rgn, "O'Hara", 1), user);
-            AppendRGNLog(Rgn(rgn, "O'Neil", 1), user);
-            Assert.Equal(new[] { rgn + "|O'Neil|#O'Neil" }, Rows(GetRGNLogsData(user)));
-            Assert.Single(Rows(GetRGNLogsProductData(user, rgn)));
-            DeleteData(user); DeleteProductData(rgn);
-            Assert.Equal(0, GetRGNLogsData(user).Rows.Count + GetRGNLogsProductData(user, rgn).Rows.Count);
-
-            AppendVEMLog(Vem(user));
-            Assert.Single(Rows(GetVEMLogsData(user)));
-            DeleteVEMData(user);
-            Assert.Equal(0, GetVEMLogsData(user).Rows.Count);
-
-            SaveVendorDataLocally(new Dictionary<string, object> { { "vendorid", vendor }, { "vendorname", "O'Hara" } });
-            SaveVendorDataLocally(new Dictionary<string, object> { { "vendorid", vendor }, { "vendorname", "O'Neil" } });
-            Assert.Equal(new[] { vendor + "|O'Neil" }, Rows(GetVendorListFromDB(), 0).Where(v => v.StartsWith(vendor)));
-            new LocalStorage().Delete("Vendors", "vendorid = @p0", vendor);
         }
     }
 }

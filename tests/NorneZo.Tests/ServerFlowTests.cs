@@ -105,7 +105,7 @@ namespace NorneZo.Tests
         }
 
         /// <summary>
-        /// All Jobs, Deliver, then on the sign-off screen a printed name, one stroke and Save;
+        /// All Jobs, Deliver, then on the sign-off screen a printed name, two strokes and Save;
         /// returns the messages shown.
         /// </summary>
         private static List<string> SignOffDeliveries(string lastName, Action<List<string>> checkLoaded)
@@ -127,6 +127,7 @@ namespace NorneZo.Tests
                 Ui.Field<TextBox>(deliver, "txtLastName").Text = lastName;
                 SignatureControl pad = Ui.Field<SignatureControl>(deliver, "_signature");
                 Ui.Stroke(pad, 15, 20, 20, 20, 25, 20, 30, 20);
+                Ui.Stroke(pad, 60, 10);
                 Ui.Field<Button>(deliver, "btnSave").PerformClick();
             }));
             jobs.Close();
@@ -189,7 +190,7 @@ namespace NorneZo.Tests
             Assert.Equal("Delivered", log["Status"]);
             Assert.Equal("R-14", log["driverrun"]);
             Assert.Equal("3", log["stoponrun"]);
-            Assert.Contains("##", (string)log["Signature"]);
+            Assert.Equal("4##(15,20) (20,20) (25,20) (30,20) #_#1##(60,10) #_#", log["Signature"]);
             JObject data = JObject.Parse(File.ReadAllText(server.DataFile));
             Assert.Equal(JTokenType.Null, data["deliveries"].Single(d => (string)d["salesorderno"] == "SO-1004")["log"].Type);
         }
