@@ -193,7 +193,7 @@ namespace NorneZo.Tests
                 // Each line's Cancel value, each cell repainted since the last change.
                 List<Rectangle> repainted = new List<Rectangle>();
                 grid.Invalidated += (sender, e) => repainted.Add(e.InvalidRect);
-                Func<bool[]> shown = () =>
+                Func<bool[]> cancels = () =>
                 {
                     Assert.All(Enumerable.Range(0, lines.Count), row => Assert.Contains(repainted, r => r.IntersectsWith(grid.GetCellBounds(row, 4))));
                     repainted.Clear();
@@ -201,12 +201,12 @@ namespace NorneZo.Tests
                 };
 
                 cancelAll.CheckState = CheckState.Checked;
-                Assert.Equal(new[] { true, true }, shown());
+                Assert.Equal(new[] { true, true }, cancels());
                 allLeave.CheckState = CheckState.Checked;
-                Assert.Equal(new[] { false, false }, shown());
+                Assert.Equal(new[] { false, false }, cancels());
                 Assert.False(cancelAll.Checked);
                 grid.CurrentCell = new DataGridCell(1, 1);
-                Assert.Equal(new[] { false, true }, shown());
+                Assert.Equal(new[] { false, true }, cancels());
                 cancelAll.CheckState = CheckState.Checked;
                 Assert.False(allLeave.Checked);
 
