@@ -47,14 +47,13 @@ namespace NorneZo.App_Code
 
         /// <summary>
         /// Replaces any stored record for each order with the incoming one for this user. The
-        /// returned value reflects only the last item in the list, so earlier failures are hidden.
-        /// An empty list returns false.
+        /// returned value is true only when every item was stored. An empty list returns false.
         /// </summary>
         public static Boolean AppendDeliveryLog(String userName, List<DeliveryLogData> deliveryLogList)
         {
             var connection = new LocalStorage();
             Dictionary<String, String> data = null;
-            bool result = false;
+            bool result = deliveryLogList.Count > 0;
             foreach (DeliveryLogData deliveryLogData in deliveryLogList)
             {
                 data = new Dictionary<String, String>();
@@ -77,7 +76,7 @@ namespace NorneZo.App_Code
                     {
                         DeleteData(userName, deliveryLogData.salesorderno);                         
                     }
-                    result = connection.Insert("DeliveryLog", data);
+                    result &= connection.Insert("DeliveryLog", data);
                 }
                 catch (Exception ex)
                 {

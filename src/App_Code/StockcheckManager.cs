@@ -12,7 +12,7 @@ namespace NorneZo.App_Code
             LocalStorage localStorage = new LocalStorage();
             Dictionary<string, string> sc_records = null;
             DataRow dataRow = null;
-            bool status = false;
+            bool status = CommonFunctions.dtBarCodes.Rows.Count > 0;
             // Every row saved in one call shares this batch number, one past the highest stored,
             // so an empty table yields 1 and each save opens a new batch.
             int maxRecord = StockcheckManager.GetMaxRecord() + 1;
@@ -37,9 +37,8 @@ namespace NorneZo.App_Code
 
                 try
                 {
-                    // Only the last row's outcome reaches the caller; an earlier failed insert is
-                    // logged but hidden if a later row succeeds.
-                    status = localStorage.Insert("StockCheck", sc_records);
+                    // A failed row leaves the whole save false, whatever the later rows do.
+                    status &= localStorage.Insert("StockCheck", sc_records);
                 }
                 catch (Exception ex)
                 {

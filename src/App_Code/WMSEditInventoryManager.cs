@@ -23,7 +23,7 @@ namespace NorneZo.App_Code
             LocalStorage localStorage = new LocalStorage();
             Dictionary<string, string> dicValues = null;
             DataRow row = null;
-            bool OK = false;
+            bool OK = CommonFunctions.dtBarCodes.Rows.Count > 0;
             // Next batch number is one above the highest stored; with an empty table the first
             // batch is 1.
             int maxSortOrder = GetMaxRecord() + 1;
@@ -54,7 +54,7 @@ namespace NorneZo.App_Code
                 
                 try
                 {
-                    OK = localStorage.Insert("EditInventory", dicValues);
+                    OK &= localStorage.Insert("EditInventory", dicValues);
                 }
                 catch (Exception ex)
                 {

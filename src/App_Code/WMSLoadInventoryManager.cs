@@ -23,8 +23,8 @@ namespace NorneZo.App_Code
         /// <summary>
         /// Every row of CommonFunctions.dtBarCodes is stored with the same wmsid, address, location
         /// barcode, user, location and server. They share one sortorder, so one call makes one
-        /// group. An empty dtBarCodes inserts nothing and returns false. A failed insert is logged
-        /// and the loop goes on.
+        /// group. An empty dtBarCodes inserts nothing and returns false. A failed insert is logged,
+        /// the loop goes on and false is returned.
         /// </summary>
         public static bool SaveDataLocally(string wmsid, string address, string locationbarcode)
         {
@@ -32,7 +32,7 @@ namespace NorneZo.App_Code
             Dictionary<string, string> data = null; DataRow drBarcode = null;
             // Computed once before the loop. If the current max is 7, every row saved by this call
             // gets 8.
-            bool result = false; int sortOrder = GetMaxRecord() + 1;
+            bool result = CommonFunctions.dtBarCodes.Rows.Count > 0; int sortOrder = GetMaxRecord() + 1;
             for (int i = 0; i < CommonFunctions.dtBarCodes.Rows.Count; i++)
             {
                 drBarcode = CommonFunctions.dtBarCodes.Rows[i];
@@ -54,7 +54,7 @@ namespace NorneZo.App_Code
 
                 try
                 {
-                    result = local.Insert("LoadInventory", data);
+                    result &= local.Insert("LoadInventory", data);
                 }
                 catch (Exception ex)
                 {

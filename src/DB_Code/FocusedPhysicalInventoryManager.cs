@@ -13,7 +13,7 @@ namespace NorneZo.DB_Code
             LocalStorage localStorage = new LocalStorage();
             Dictionary<string, string> fpi_records = null;
             DataRow dataRow = null;
-            bool status = false;
+            bool status = CommonFunctions.dtBarCodes.Rows.Count > 0;
             bool sortordercheck = false;
             // Batch number is one past the highest stored; all rows of this save share it.
             int maxRecord = FocusedPhysicalInventoryManager.GetMaxRecord() + 1;
@@ -45,12 +45,12 @@ namespace NorneZo.DB_Code
 
                 try
                 {
-                    // Only the last row's result is returned; failures on earlier rows are
-                    // swallowed without logging.
-                    status = localStorage.Insert("FocusedPhysicalInventory", fpi_records);
+                    // A failed row leaves the whole save false, whatever the later rows do.
+                    status &= localStorage.Insert("FocusedPhysicalInventory", fpi_records);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    CommonFunctions.LogError(ex);
                     status = false;
                 }
             }

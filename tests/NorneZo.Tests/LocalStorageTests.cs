@@ -44,36 +44,37 @@ namespace NorneZo.Tests
         }
 
         // A batch-keeping manager: save two scanned rows, pending list, a batch's rows, delete.
+        // The first row's Key column holds "1".
         private sealed class Store
         {
-            public Action Save; public Func<DataTable> Pending; public Func<int, DataTable> Read; public Func<int, bool> Delete; public string Table;
-            public Store(Action save, Func<DataTable> pending, Func<int, DataTable> read, Func<int, bool> delete, string table) { Save = save; Pending = pending; Read = read; Delete = delete; Table = table; }
+            public Func<bool> Save; public Func<DataTable> Pending; public Func<int, DataTable> Read; public Func<int, bool> Delete; public string Table, Key;
+            public Store(Func<bool> save, Func<DataTable> pending, Func<int, DataTable> read, Func<int, bool> delete, string table, string key) { Save = save; Pending = pending; Read = read; Delete = delete; Table = table; Key = key; }
         }
 
         private static readonly Store StockCheck = new Store(() =>
         {
             Scanned("ProductId,PN,LN,Barcode,QoH,SQ", new[] { "1", "P1", "L1", "B1", "5", "7" }, new[] { "2", "P2", "L2", "B2", "3", "4" });
-            Assert.True(StockcheckManager.SaveDataLocally("ann"));
-        }, StockcheckManager.GetLastPendings, StockcheckManager.GetData, StockcheckManager.DeleteData, "StockCheck");
+            return StockcheckManager.SaveDataLocally("ann");
+        }, StockcheckManager.GetLastPendings, StockcheckManager.GetData, StockcheckManager.DeleteData, "StockCheck", "ProductId");
 
         private static readonly Store Edit = new Store(() =>
         {
             Scanned("LocationId,Location,Qty,LocationBarcode,MoveLocationId,MoveLocation,MoveQty,MoveLocationBarcode", new[] { "1", "A", "2", "a", "9", "Z", "1", "z" }, new[] { "2", "B", "3", "b", "", "", "", "" });
-            Assert.True(WMSEditInventoryManager.SaveDataLocally("P", "B", "L", "N", 5));
-        }, WMSEditInventoryManager.GetLastPendings, WMSEditInventoryManager.GetReceiptById, WMSEditInventoryManager.DeleteData, "EditInventory");
+            return WMSEditInventoryManager.SaveDataLocally("P", "B", "L", "N", 5);
+        }, WMSEditInventoryManager.GetLastPendings, WMSEditInventoryManager.GetReceiptById, WMSEditInventoryManager.DeleteData, "EditInventory", "locationid");
 
         private static readonly Store Load = new Store(() =>
         {
             Scanned("ProductId,Barcode,PN,LN,ScanQty", new[] { "1", "B1", "P1", "L1", "6" }, new[] { "2", "B2", "P2", "L2", "8" });
-            Assert.True(WMSLoadInventoryManager.SaveDataLocally("W", "Aisle", "LOC"));
-        }, WMSLoadInventoryManager.GetLastPendings, WMSLoadInventoryManager.GetReceiptById, WMSLoadInventoryManager.DeleteData, "LoadInventory");
+            return WMSLoadInventoryManager.SaveDataLocally("W", "Aisle", "LOC");
+        }, WMSLoadInventoryManager.GetLastPendings, WMSLoadInventoryManager.GetReceiptById, WMSLoadInventoryManager.DeleteData, "LoadInventory", "productid");
 
         private static readonly Store Focused = new Store(() =>
         {
             Scanned("ProductId,Barcode,UnitBarcode,LN,PN,PPLQty,LocationId,PL,Locationbarcode,QS,ReconcileId,Zone",
                 new[] { "1", "", "U1", "L1", "P1", "4", "9", "A", "a", "3", "R", "Z" }, new[] { "2", "B2", "U2", "L2", "P2", "5", "8", "B", "b", "5", "S", "Y" });
-            Assert.True(FocusedPhysicalInventoryManager.SaveDataLocally(new DataTable(), "PI-A"));
-        }, FocusedPhysicalInventoryManager.GetLastPendings, FocusedPhysicalInventoryManager.GetFocusedPhysicalInventoryBySort, FocusedPhysicalInventoryManager.DeleteData, "FocusedPhysicalInventory");
+            return FocusedPhysicalInventoryManager.SaveDataLocally(new DataTable(), "PI-A");
+        }, FocusedPhysicalInventoryManager.GetLastPendings, FocusedPhysicalInventoryManager.GetFocusedPhysicalInventoryBySort, FocusedPhysicalInventoryManager.DeleteData, "FocusedPhysicalInventory", "productid");
 
         private static readonly Store[] Stores = { StockCheck, Edit, Load, Focused };
 
@@ -82,7 +83,7 @@ namespace NorneZo.Tests
         {
             using (new TempSetting("ServerIpAddress", "srv-" + Id()))
             {
-                store.Save();
+                Assert.True(store.Save());
                 DataTable pending = store.Pending();
                 int batch = Assert.Single(Batches(pending));
                 Assert.Equal(expected, Rows(store.Read(batch)));
@@ -205,6 +206,35 @@ namespace NorneZo.Tests
             Assert.True(DeliverylogManager.DeleteData(user, "SO'1"));
             Assert.Equal(new[] { "DSO2|SO2|Smith|G|S|X|R|2|T" }, Rows(DeliverylogManager.GetDeliveryLogsData(user)));
             DeliverylogManager.DeleteData(user, "SO2");
+        }
+
+        // The database refuses the rows whose column holds "1" while save runs.
+        private static bool SaveRefusing(string table, string column, Func<bool> save)
+        {
+            LocalStorage db = new LocalStorage();
+            db.ExecuteScalar(string.Format("CREATE TRIGGER RefuseOne BEFORE INSERT ON {0} WHEN NEW.{1} = '1' BEGIN SELECT RAISE(ABORT, 'refused'); END", table, column));
+            try { return save(); }
+            finally { db.ExecuteScalar("DROP TRIGGER RefuseOne"); }
+        }
+
+        [Fact]
+        public void ASaveWhoseFirstRowIsRefusedIsNotReportedSavedThoughTheNextRowIsStored()
+        {
+            foreach (Store store in Stores)
+            {
+                new LocalStorage().Delete(store.Table);
+                Assert.False(SaveRefusing(store.Table, store.Key, store.Save), store.Table);
+                Assert.Equal("1", new LocalStorage().ExecuteScalar("SELECT COUNT(*) FROM " + store.Table));
+                new LocalStorage().Delete(store.Table);
+            }
+            string user = "u" + Id();
+            Assert.False(SaveRefusing("DeliveryLog", "SalesOrderNo", () => DeliverylogManager.AppendDeliveryLog(user, Delivery("Smith", "1", "2"))));
+            Assert.Single(Rows(DeliverylogManager.GetDeliveryLogsData(user)));
+            Assert.False(SaveRefusing("VEMLog", "driver", () => AppendVEMLog(Vem("1").Concat(Vem(user)).ToList())));
+            Assert.Single(Rows(GetVEMLogsData(user)));
+            Assert.False(SaveRefusing("RGNLog", "RGNNo", () => AppendRGNLog(Rgn("1", "A", 1).Concat(Rgn("R" + user, "B", 1)).ToList(), user)));
+            Assert.Single(Rows(GetRGNLogsData(user)));
+            DeliverylogManager.DeleteData(user, "2"); DeleteVEMData(user); DeleteData(user); DeleteProductData("R" + user);
         }
 
         [Fact]

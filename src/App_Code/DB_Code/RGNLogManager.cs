@@ -29,12 +29,11 @@ namespace NorneZo.App_Code.DB_Code
         /// <returns></returns>
         public static Boolean AppendRGNLog(List<RGNLogData> RGNLogList, string userName)
         {
-            // Records are written one at a time. A failure on one is logged and the loop goes on,
-            // so the result shows only the last record. An empty list returns false without
-            // touching the database.
+            // Records are written one at a time. A failure on one is logged, the loop goes on and
+            // the result is false. An empty list returns false without touching the database.
             LocalStorage DAC = new LocalStorage();
             Dictionary<string, string> arrDet = null;
-            Boolean blInsertStatus = false;
+            Boolean blInsertStatus = RGNLogList.Count > 0;
 
             foreach (RGNLogData dr in RGNLogList)
             {
@@ -52,12 +51,12 @@ namespace NorneZo.App_Code.DB_Code
                     }
                     // The product list is written only when this header insert returns true, so a
                     // failed header adds no product rows.
-                    blInsertStatus = DAC.Insert("RGNLog", arrDet);
-
-                    if (blInsertStatus)
+                    if (DAC.Insert("RGNLog", arrDet))
                     {
                         AppendRGNLogProduct(dr.productlist, dr.rgnno);
                     }
+                    else
+                        blInsertStatus = false;
                 }
                 catch (Exception ex)
                 {
@@ -500,11 +499,11 @@ namespace NorneZo.App_Code.DB_Code
         public static Boolean AppendVEMLog(List<VEMLogData> vehicleExpenseLogList)
         {
             // Every entry is inserted with no existence check, so passing the same list twice
-            // stores each entry twice. All fields are stored as the strings given. The result
-            // shows only the last entry, and an empty list returns false.
+            // stores each entry twice. All fields are stored as the strings given. The result is
+            // true only when every entry was stored, and an empty list returns false.
             LocalStorage DAC = new LocalStorage();
             Dictionary<string, string> arrDet = null;
-            Boolean blInsertStatus = false;
+            Boolean blInsertStatus = vehicleExpenseLogList.Count > 0;
 
             foreach (VEMLogData dr in vehicleExpenseLogList)
             {
@@ -519,7 +518,7 @@ namespace NorneZo.App_Code.DB_Code
                 arrDet.Add("cost", dr.cost);
                 try
                 {
-                    blInsertStatus = DAC.Insert("VEMLog", arrDet);
+                    blInsertStatus &= DAC.Insert("VEMLog", arrDet);
                 }
                 catch (Exception ex)
                 {
