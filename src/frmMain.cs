@@ -253,6 +253,7 @@ namespace NorneZo
 
                 if (res == "405")
                 {
+                    CommonFunctions.ShowHideCursor(false);
                     App_Code.AudioBeepAlert.PlayAlertBeep();
                     MessageBox.Show(Global.Statuscodes.GetString(res), Global.Messages.GetString("frmPickerMsgBoxTitle"));
                 }
@@ -269,6 +270,7 @@ namespace NorneZo
             catch (Exception exError)
             {
                 CommonFunctions.LogError(exError);
+                CommonFunctions.ShowHideCursor(false);
             }
 
         }

@@ -165,24 +165,22 @@ namespace NorneZo.Driver
                 CommonFunctions.CheckConnection();
 
                 // Sends to the server only when the mode setting is exactly "Online" and the last
-                // check found a connection. Otherwise the records are appended to device storage
-                // for the current user.
+                // check found a connection. Otherwise, or when the server does not take them, the
+                // records are appended to device storage for the current user.
                 if (Global.Settings.GetString("Mode") == "Online" && CommonFunctions.blConnection)
                 {
                     List<DeliveryLogData> dlListTemp = SetDeliveryLogDataObject(intStopOnRun);
 
                     blResult = Deliveries.SyncDeliveryLog(dlListTemp);
-                    // Pending orders are removed only after the server accepts the log, so a
-                    // failed sync leaves them listed.
+                    // Pending orders are removed only after the server accepts the log; a log it
+                    // refuses is kept on the device below.
                     if (blResult)
                     {
                         RemoveDelivery();
                         System.Windows.Forms.MessageBox.Show("Delivery complete.", Messages.GetString("frmScanTitle"));
                     }
-                    else
-                        Exit();
                 }
-                else
+                if (!blResult)
                 {
                     List<DeliveryLogData> dlListTemp = SetDeliveryLogDataObject(intStopOnRun);
                     

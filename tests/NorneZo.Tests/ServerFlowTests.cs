@@ -56,6 +56,30 @@ namespace NorneZo.Tests
             Assert.All(CommonFunctions.dtZones.Rows.Cast<DataRow>(), r => Assert.False((bool)r["isselect"]));
         }
 
+        [Fact]
+        public void AServerThatWantsANewerVersionIsToldAndTheSignOffIsKeptOnTheDevice()
+        {
+            server.SignIn("bob", "bob123", "Main Warehouse");
+            Deliveries.LoadAssignedDeliveries();   // SO-1004, kept on the device
+            new LocalStorage().Delete("DeliveryLog", "username = @p0", "bob");
+            List<string> shown, signOff;
+            using (ServerFixture newer = new ServerFixture("9.0"))
+            {
+                newer.SignIn("bob", "bob123", "Main Warehouse");
+                frmMain menu = new frmMain();
+                shown = Ui.Run(menu.Show);
+                menu.Close();
+                Assert.Null(typeof(CommonFunctions).GetField("waitCursor", Private).GetValue(null));
+                signOff = SignOffDeliveries("Nakamura", loaded => Assert.Equal(new[] { "SO-1004" }, loaded));
+            }
+            server.SignIn("bob", "bob123", "Main Warehouse");
+
+            Assert.Equal(new[] { Statuscodes.GetString("405") }, shown);
+            Assert.Equal("Data saved to device storage.", signOff.First());
+            DataRow log = DeliverylogManager.GetDeliveryLogsData("bob").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "SO-1004", "Nakamura" }, new[] { log["SalesOrderNo"], log["LastName"] });
+        }
+
         /// <summary>
         /// Opens WMS/frmTest over the zones of Main Warehouse (fetched as the main menu does) and
         /// selects the named zone; returns the messages shown.

@@ -25,11 +25,20 @@ namespace NorneZo.Tests
         public readonly string DataFile;
         public readonly string Address;
 
-        public ServerFixture()
+        public ServerFixture() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// A server whose latest version is the one given, when not null.
+        /// </summary>
+        internal ServerFixture(string latestVersion)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             DataFile = Path.Combine(Path.GetTempPath(), "nornezo-data-" + Guid.NewGuid().ToString("N") + ".json");
             File.Copy(Path.Combine(dir, "data.json"), DataFile);
+            if (latestVersion != null)
+                File.WriteAllText(DataFile, File.ReadAllText(DataFile).Replace("\"latestversion\": \"2.4.6\"", "\"latestversion\": \"" + latestVersion + "\""));
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
