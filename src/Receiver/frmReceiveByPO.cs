@@ -102,13 +102,10 @@ namespace NorneZo.Receiver
                 // The row comes from the grid's current cell, not the checkbox itself, so the
                 // focused row must be the one whose box was ticked.
                 DataRow row = ((DataTable)dgReceivedProducts.DataSource).Rows[dgReceivedProducts.CurrentCell.RowNumber];
-                // Unticking does nothing here; Append stays true and the discrepancy grid is not
-                // rebuilt.
-                if (((CheckBox)sender).CheckState == CheckState.Checked)
-                {
-                    row["Append"] = true;
-                    BindDiscrepanacyGrid();
-                }
+                // Ticking appends the row and unticking takes it out again; either way the
+                // discrepancy grid is rebuilt.
+                row["Append"] = ((CheckBox)sender).CheckState == CheckState.Checked;
+                BindDiscrepanacyGrid();
             }
             catch (System.Exception ex)
             {

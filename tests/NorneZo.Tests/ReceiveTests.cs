@@ -233,6 +233,9 @@ namespace NorneZo.Tests
                 Ui.Field<CheckBox>(form, "chkAppend").CheckState = CheckState.Checked;
                 Assert.Equal(new object[] { false, false, true }, lines.Rows.Cast<DataRow>().Select(r => r["Append"]));
                 Assert.Equal(new[] { "WID-100" }, discrepancies());
+                Ui.Field<CheckBox>(form, "chkAppend").CheckState = CheckState.Unchecked;
+                Assert.False((bool)lines.Rows[2]["Append"]);
+                Assert.Empty(discrepancies());
 
                 checkAll.CheckState = CheckState.Checked;
                 Assert.Equal(new[] { "MILK-2L", "WID-100" }, discrepancies());
