@@ -371,7 +371,11 @@ namespace NorneZo
                 }
 
                 if (CommonFunctions.objfrmLogin != null)
+                {
+                    // The old screen closes alone; its Closing handler would end the program.
+                    CommonFunctions.objfrmLogin.isExit = true;
                     CommonFunctions.objfrmLogin.Close();
+                }
 
                 CommonFunctions.objfrmLogin = this;
 

@@ -17,8 +17,6 @@ namespace NorneZo.Tests
 
         private static List<string> Login(string userName, string password)
         {
-            // One login screen at a time: a new one closes the one it finds, which ends the program.
-            CommonFunctions.objfrmLogin = null;
             frmLogin form = new frmLogin();
             List<string> shown = Ui.Run(delegate
             {
@@ -48,7 +46,11 @@ namespace NorneZo.Tests
         public void WrongPasswordAndEmptyUserNameAreRefused()
         {
             Assert.Equal(new[] { "Invalid Credentials." }, Login("ann", "wrong"));
+            frmLogin first = CommonFunctions.objfrmLogin;
+            // A new login screen closes the one it finds, and only that one.
             Assert.Equal(new[] { Messages.GetString("frmMainEnterUN") }, Login("", "ann123"));
+            Assert.True(first.IsDisposed);
+            Assert.True(CommonFunctions.objfrmLogin.Visible);
         }
     }
 }
