@@ -43,7 +43,10 @@ namespace NorneZo.App_Code
             // Load the animated cursor from the library.
             hNewCursor = LoadAnimatedCursor(hLib, ResourceId, cFrames, FrameTimeInterval);
             if (hNewCursor == IntPtr.Zero)
+            {
+                FreeLibrary(hLib);
                 throw new ArgumentException("Could not load specified cursor");
+            }
 
             // SetCursor returns the cursor that was showing before; it is kept so Dispose can put
             // it back.

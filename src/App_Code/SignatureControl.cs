@@ -136,6 +136,10 @@ namespace NorneZo.App_Code
 
         private void InitMemoryBitmap()
         {
+            if (_graphics != null)
+                _graphics.Dispose();
+            if (_bmp != null)
+                _bmp.Dispose();
 
             // The widths 233, 311 and 466 each select a background image in place of a white
             // bitmap. In that case the bitmap takes the image's own size, and if that size differs
@@ -158,8 +162,7 @@ namespace NorneZo.App_Code
                         _bmp.SetPixel(x, y, Color.White);
                 }
             }
-            // A new Graphics is created for each new bitmap, and the previous one is not disposed
-            // here.
+            // A new Graphics is created for each new bitmap; the previous ones are disposed above.
             _graphics = Graphics.FromImage(_bmp);
         }
 

@@ -90,9 +90,10 @@ namespace NorneZo.App_Code
 
                 return datatable;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Null, not an empty table, signals failure, so callers must check for it.
+                CommonFunctions.LogError(ex);
                 return null;
             }
 

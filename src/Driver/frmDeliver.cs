@@ -186,14 +186,20 @@ namespace NorneZo.Driver
                     
                     blResult = DeliverylogManager.AppendDeliveryLog(Global.Settings.GetString("UserName"), dlListTemp);
 
-                    // When the local append fails, no message is shown and the orders stay
-                    // pending.
+                    // When the local append fails, the orders stay pending and the form stays open
+                    // with the name and signature, so Save can be tried again.
                     if (blResult)
                     {
                         RemoveDelivery();
 
                         MessageBox.Show("Data saved to device storage.", Messages.GetString("frmScanTitle"));
                         MessageBox.Show("You are currently working in offline mode. You will be able to upload your deliverylogs once you are back online.", Messages.GetString("frmScanTitle"));
+                    }
+                    else
+                    {
+                        MessageBox.Show("Data could not be saved to device storage.", Messages.GetString("frmScanTitle"));
+                        UpdateProcessingStatus(false);
+                        return;
                     }
                 }
 
@@ -333,8 +339,8 @@ namespace NorneZo.Driver
                 btnCheck.Location = new Point((int)(161 * fltWidth), (int)(3 * fltHeight));
 
                 //next row
-                lblNOI.Location = new Point(4 * intWidth, 23 * intHeight);
-                lblNOIV.Location = new Point(100 * intWidth, 23 * intHeight);
+                lblNOI.Location = new Point((int)(4 * fltWidth), (int)(23 * fltHeight));
+                lblNOIV.Location = new Point((int)(100 * fltWidth), (int)(23 * fltHeight));
 
                 //next row
                 lblLastName.Location = new Point((int)(4 * fltWidth), (int)(44 * fltHeight));

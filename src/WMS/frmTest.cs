@@ -171,6 +171,7 @@ namespace NorneZo.WMS
             catch (WebException)
             {
                 AudioBeepAlert.PlayAlertBeep();
+                MessageBox.Show(Messages.GetString("frmMainNofetchdataError"), Messages.GetString("frmScanTitle"));
             }
             catch (System.Exception)
             {
