@@ -9,23 +9,23 @@ namespace NorneZo.App_Code
     /// </summary>
     public class ResponseDeserializeJSONDataObject
     {
-        private ResponseDeserializeJSONData _r;
+        private ResponseDeserializeJSONData _response;
         public ResponseDeserializeJSONData response
         {
-            get { return this._r; }
-            set { this._r = value; }
+            get { return this._response; }
+            set { this._response = value; }
         }
     }
     public class ResponseDeserializeJSONData
     {
-        private string _s;
-        private string _d;
-        private Dictionary<string, object> _d1;
-        public string status { get { return this._s; } set { this._s = value; } }
+        private string _status;
+        private string _data_found;
+        private Dictionary<string, object> _data;
+        public string status { get { return this._status; } set { this._status = value; } }
         /// <summary>
         /// Read as text here, unlike Response.DataFound, which binds it as a bool.
         /// </summary>
-        public string data_found { get { return this._d; } set { this._d = value; } }
-        public Dictionary<string, object> data { get { return this._d1; } set { this._d1 = value; } }
+        public string data_found { get { return this._data_found; } set { this._data_found = value; } }
+        public Dictionary<string, object> data { get { return this._data; } set { this._data = value; } }
     }
 }
