@@ -43,8 +43,8 @@ namespace NorneZo
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
-            this.btnMultiMove = new System.Windows.Forms.Button();
-            this.btnHotShotRestock = new System.Windows.Forms.Button();
+            this.btnInventory = new System.Windows.Forms.Button();
+            this.btnWMS = new System.Windows.Forms.Button();
             this.lblWelcome = new System.Windows.Forms.Label();
             this.btnLogout = new System.Windows.Forms.Button();
             this.lblCP3 = new System.Windows.Forms.Label();
@@ -52,33 +52,33 @@ namespace NorneZo
             this.lblCP = new System.Windows.Forms.Label();
             this.lblMain = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.btnArchive = new System.Windows.Forms.Button();
+            this.btnAllJobs = new System.Windows.Forms.Button();
             this.btnChangeLocation = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // btnMultiMove
+            // btnInventory
             // 
-            this.btnMultiMove.BackColor = System.Drawing.Color.FromArgb(222, 207, 198);
-            this.btnMultiMove.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.btnMultiMove.ForeColor = System.Drawing.Color.FromArgb(74, 56, 49);
-            this.btnMultiMove.Location = new System.Drawing.Point(20, 176);
-            this.btnMultiMove.Name = "btnMultiMove";
-            this.btnMultiMove.Size = new System.Drawing.Size(195, 23);
-            this.btnMultiMove.TabIndex = 164;
-            this.btnMultiMove.Text = "Inventory";
-            this.btnMultiMove.Click += new System.EventHandler(this.btnMultiMove_Click);
+            this.btnInventory.BackColor = System.Drawing.Color.FromArgb(222, 207, 198);
+            this.btnInventory.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnInventory.ForeColor = System.Drawing.Color.FromArgb(74, 56, 49);
+            this.btnInventory.Location = new System.Drawing.Point(20, 176);
+            this.btnInventory.Name = "btnInventory";
+            this.btnInventory.Size = new System.Drawing.Size(195, 23);
+            this.btnInventory.TabIndex = 164;
+            this.btnInventory.Text = "Inventory";
+            this.btnInventory.Click += new System.EventHandler(this.btnInventory_Click);
             // 
-            // btnHotShotRestock
+            // btnWMS
             // 
-            this.btnHotShotRestock.BackColor = System.Drawing.Color.FromArgb(222, 207, 198);
-            this.btnHotShotRestock.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.btnHotShotRestock.ForeColor = System.Drawing.Color.FromArgb(74, 56, 49);
-            this.btnHotShotRestock.Location = new System.Drawing.Point(20, 149);
-            this.btnHotShotRestock.Name = "btnHotShotRestock";
-            this.btnHotShotRestock.Size = new System.Drawing.Size(195, 23);
-            this.btnHotShotRestock.TabIndex = 162;
-            this.btnHotShotRestock.Text = "WMS";
-            this.btnHotShotRestock.Click += new System.EventHandler(this.btnHotShotRestock_Click);
+            this.btnWMS.BackColor = System.Drawing.Color.FromArgb(222, 207, 198);
+            this.btnWMS.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnWMS.ForeColor = System.Drawing.Color.FromArgb(74, 56, 49);
+            this.btnWMS.Location = new System.Drawing.Point(20, 149);
+            this.btnWMS.Name = "btnWMS";
+            this.btnWMS.Size = new System.Drawing.Size(195, 23);
+            this.btnWMS.TabIndex = 162;
+            this.btnWMS.Text = "WMS";
+            this.btnWMS.Click += new System.EventHandler(this.btnWMS_Click);
             // 
             // lblWelcome
             // 
@@ -150,17 +150,17 @@ namespace NorneZo
             this.pictureBox1.Size = new System.Drawing.Size(638, 90);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
-            // btnArchive
+            // btnAllJobs
             // 
-            this.btnArchive.BackColor = System.Drawing.Color.FromArgb(222, 207, 198);
-            this.btnArchive.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.btnArchive.ForeColor = System.Drawing.Color.FromArgb(74, 56, 49);
-            this.btnArchive.Location = new System.Drawing.Point(19, 203);
-            this.btnArchive.Name = "btnArchive";
-            this.btnArchive.Size = new System.Drawing.Size(195, 23);
-            this.btnArchive.TabIndex = 171;
-            this.btnArchive.Text = "All Jobs";
-            this.btnArchive.Click += new System.EventHandler(this.btnArchive_Click);
+            this.btnAllJobs.BackColor = System.Drawing.Color.FromArgb(222, 207, 198);
+            this.btnAllJobs.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.btnAllJobs.ForeColor = System.Drawing.Color.FromArgb(74, 56, 49);
+            this.btnAllJobs.Location = new System.Drawing.Point(19, 203);
+            this.btnAllJobs.Name = "btnAllJobs";
+            this.btnAllJobs.Size = new System.Drawing.Size(195, 23);
+            this.btnAllJobs.TabIndex = 171;
+            this.btnAllJobs.Text = "All Jobs";
+            this.btnAllJobs.Click += new System.EventHandler(this.btnAllJobs_Click);
             // 
             // btnChangeLocation
             // 
@@ -182,9 +182,9 @@ namespace NorneZo
             this.BackColor = System.Drawing.Color.FromArgb(255, 249, 238);
             this.ClientSize = new System.Drawing.Size(638, 455);
             this.Controls.Add(this.btnChangeLocation);
-            this.Controls.Add(this.btnArchive);
-            this.Controls.Add(this.btnMultiMove);
-            this.Controls.Add(this.btnHotShotRestock);
+            this.Controls.Add(this.btnAllJobs);
+            this.Controls.Add(this.btnInventory);
+            this.Controls.Add(this.btnWMS);
             this.Controls.Add(this.lblWelcome);
             this.Controls.Add(this.btnLogout);
             this.Controls.Add(this.lblCP3);
@@ -210,8 +210,8 @@ namespace NorneZo
 
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Button btnMultiMove;
-        private System.Windows.Forms.Button btnHotShotRestock;
+        private System.Windows.Forms.Button btnInventory;
+        private System.Windows.Forms.Button btnWMS;
         private System.Windows.Forms.Label lblWelcome;
         private System.Windows.Forms.Button btnLogout;
         private System.Windows.Forms.Label lblCP3;
@@ -219,7 +219,7 @@ namespace NorneZo
         private System.Windows.Forms.Label lblCP;
         private System.Windows.Forms.Label lblMain;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Button btnArchive;
+        private System.Windows.Forms.Button btnAllJobs;
         private System.Windows.Forms.Button btnChangeLocation;
 
         /// <summary>
@@ -338,12 +338,12 @@ namespace NorneZo
         #endregion
 
 
-        #region btnHotShotRestock_Click
+        #region btnWMS_Click
 
         /// <summary>
         /// Only one WMS form is created. Later clicks show the same instance and keep its state.
         /// </summary>
-        private void btnHotShotRestock_Click(object sender, EventArgs e)
+        private void btnWMS_Click(object sender, EventArgs e)
         {
             if (CommonFunctions.objfrmWMSNewMain == null)
                 CommonFunctions.objfrmWMSNewMain = new WMS_New.frmMain();
@@ -353,9 +353,9 @@ namespace NorneZo
         #endregion
 
 
-        #region btnMultiMove_Click
+        #region btnInventory_Click
 
-        private void btnMultiMove_Click(object sender, EventArgs e)
+        private void btnInventory_Click(object sender, EventArgs e)
         {
             
             if (CommonFunctions.objfrmInventoryMain == null)
@@ -365,9 +365,9 @@ namespace NorneZo
         }
         #endregion
  
-        #region btnArchive_Click
+        #region btnAllJobs_Click
 
-        private void btnArchive_Click(object sender, EventArgs e)
+        private void btnAllJobs_Click(object sender, EventArgs e)
         {
             if(CommonFunctions.objfrmZone == null)
                 CommonFunctions.objfrmZone = new frmZone();

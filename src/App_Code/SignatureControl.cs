@@ -80,14 +80,14 @@ namespace NorneZo.App_Code
                 // Copies the ArrayList into a Point[] so the stored stroke is independent of
                 // _points, which is cleared next. A tap with no movement still yields a one-point
                 // stroke.
-                Point[] _point = new Point[_points.Count];
+                Point[] stroke = new Point[_points.Count];
                 for (int i = 0; i < _points.Count; i++)
                 {
                     Point p = (Point)_points[i];
-                    _point[i].X = p.X;
-                    _point[i].Y = p.Y;
+                    stroke[i].X = p.X;
+                    stroke[i].Y = p.Y;
                 }
-                _lines.Add(_point);
+                _lines.Add(stroke);
                 _points.Clear();
 
                 RaiseSignatureUpdateEvent();

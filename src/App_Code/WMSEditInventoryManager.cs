@@ -28,9 +28,9 @@ namespace NorneZo.App_Code
             // batch is 1.
             int maxSortOrder = GetMaxRecord() + 1;
 
-            for (int ab = 0; ab < CommonFunctions.dtBarCodes.Rows.Count; ab++)
+            for (int i = 0; i < CommonFunctions.dtBarCodes.Rows.Count; i++)
             {
-                row = CommonFunctions.dtBarCodes.Rows[ab];
+                row = CommonFunctions.dtBarCodes.Rows[i];
                 dicValues = new Dictionary<string, string>();
                 dicValues.Add("productid", productId);
                 dicValues.Add("linecode", ln);

@@ -75,7 +75,7 @@ namespace NorneZo.Receiver
             this.chkAppend.Name = "chkAppend";
             this.chkAppend.Size = new System.Drawing.Size(110, 20);
             this.chkAppend.Text = "Append";
-            this.chkAppend.CheckStateChanged += new System.EventHandler(this.dgLocationCheckbox_checkChanged);
+            this.chkAppend.CheckStateChanged += new System.EventHandler(this.chkAppend_CheckStateChanged);
             // 
             // chkCheckAll
             // 

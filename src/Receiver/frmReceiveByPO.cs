@@ -95,7 +95,7 @@ namespace NorneZo.Receiver
             this.Close();
         }
 
-        private void dgLocationCheckbox_checkChanged(object sender, EventArgs e)
+        private void chkAppend_CheckStateChanged(object sender, EventArgs e)
         {
             try
             {

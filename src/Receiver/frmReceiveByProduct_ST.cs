@@ -128,7 +128,7 @@ namespace NorneZo.Receiver
         /// The mode, a new receipt number, the totes to receive to and the transfer lines still to
         /// receive, then the scanner.
         /// </summary>
-        private void frmReceiveByPO_Load(object sender, EventArgs e)
+        private void frmReceiveByProduct_ST_Load(object sender, EventArgs e)
         {
             try
             {

@@ -801,7 +801,7 @@ namespace NorneZo.Receiver
             this.Name = "frmReceiveByProduct_ST";
             this.Text = "Solbevo Brand : Receive By Product (ST)";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmReceiveByPO_Load);
+            this.Load += new System.EventHandler(this.frmReceiveByProduct_ST_Load);
             this.Resize += new System.EventHandler(this.frmReceiveByProduct_ST_Resize);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmReceiveByProduct_KeyDown);
             this.pnlPendingReceipts.ResumeLayout(false);

@@ -104,8 +104,8 @@ namespace NorneZo.WMS
                     objSerializerData.data.wmsid = this.cmbZone.SelectedValue.ToString();
 
                     finalRequest.Add("fnGetWMSChildNode", objSerializerData);
-                    string abc = JsonConvert.SerializeObject(finalRequest);
-                    strRes = serv.fuse5ConnectOperations(abc).Trim();
+                    string json = JsonConvert.SerializeObject(finalRequest);
+                    strRes = serv.fuse5ConnectOperations(json).Trim();
 
                     // The reply is expected as {"fnGetWMSChildNode":{"response":{"data":{...}}}};
                     // only status "100" is treated as success, and any other status falls through
