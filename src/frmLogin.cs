@@ -171,11 +171,7 @@ namespace NorneZo
             }
             else
             {
-                string strConstructvalue = string.Empty;
-
                 string objResult = string.Empty;
-
-                string strMobileIPAddress = string.Empty;
 
                 fuse5ConnectService objMobileService = new fuse5ConnectService();
 
@@ -264,10 +260,6 @@ namespace NorneZo
                 }
                 finally
                 {
-                    objMobileService = null;
-                    strConstructvalue = null;
-                    objResult = null;
-                    strMobileIPAddress = null;
                     CommonFunctions.ShowHideCursor(false);
                 }
             }

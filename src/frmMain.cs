@@ -239,14 +239,13 @@ namespace NorneZo
                 string res = CommonFunctions.UpdateLocations();
 
                 // if user location is empty then assign the first location
-                if (string.IsNullOrEmpty(Convert.ToString(Global.Settings.GetString("Location"))))
+                if (string.IsNullOrEmpty(Global.Settings.GetString("Location")))
                 {
                     DataTable dtlocation = DB_Code.LocationManager.GetData();
 
                     if (dtlocation.Rows.Count > 0)
                     {
-                        String Locations = Convert.ToString(dtlocation.Rows[0]["LocationName"]);
-                        Global.Settings.SetValue("Location", Locations);
+                        Global.Settings.SetValue("Location", Convert.ToString(dtlocation.Rows[0]["LocationName"]));
                     }
                 }
 

@@ -120,13 +120,10 @@ namespace NorneZo.App_Code
             try
             {
                 var connection = new LocalStorage();
-                DataTable dataTable;
-               
                 String sql = String.Format("SELECT id,deliverylogid,SalesOrderNo,LastName,Signature,Status,ReturnedReason,driverrun,stoponrun,DeliveryTime " +
                                             "FROM DeliveryLog WHERE username='{0}'", EscapeSql(userName));
 
-                dataTable = connection.GetDataTable2(sql);
-                return dataTable;
+                return connection.GetDataTable2(sql);
             }
             catch (Exception ex)
             {

@@ -60,13 +60,13 @@ namespace NorneZo.App_Code
             try
             {
                 LocalStorage localStorage = new LocalStorage();
-                string strSQL = string.Format("Select Max(SortOrder) FROM  StockCheck");
+                string strSQL = "Select Max(SortOrder) FROM  StockCheck";
                 string strMaxSortord = localStorage.ExecuteScalar(strSQL);
 
                 if (!string.IsNullOrEmpty(strMaxSortord))
                     return Convert.ToInt32(strMaxSortord);
 
-                return 0; ;
+                return 0;
             }
             catch (Exception ex)
             {
@@ -80,15 +80,12 @@ namespace NorneZo.App_Code
             try
             {
                 LocalStorage localStorage = new LocalStorage();
-                DataTable datatable;
                 // Single quotes are doubled so the address stays inside the SQL string literal.
-                string serverAddress = Convert.ToString(NorneZo.App_Code.Global.Settings.GetString("ServerIpAddress")).Replace("'", "''");
+                string serverAddress = Global.Settings.GetString("ServerIpAddress").Replace("'", "''");
                 // Grouping by sortorder gives one row per batch; only the three newest batches for
                 // this server are returned.
                 string strSQL = string.Format("SELECT sortorder,CreatedOn FROM StockCheck WHERE sub LIKE '{0}' GROUP BY sortorder ORDER BY sortorder DESC LIMIT 3", serverAddress);
-                datatable = localStorage.GetDataTable(strSQL);
-
-                return datatable;
+                return localStorage.GetDataTable(strSQL);
             }
             catch (Exception ex)
             {
@@ -104,13 +101,9 @@ namespace NorneZo.App_Code
             try
             {
                 LocalStorage localStorage = new LocalStorage();
-                DataTable datatable;
                 // The sort order is an int, so only a number can reach the query text.
                 string strSQL = "SELECT Id,ProductId,ProductNumber,Linecode,Barcode,QoH,NewQoH,Location FROM StockCheck WHERE sortorder='" + sortOrder + "';";
-
-                datatable = localStorage.GetDataTable(strSQL);
-
-                return datatable;
+                return localStorage.GetDataTable(strSQL);
             }
             catch (Exception ex)
             {

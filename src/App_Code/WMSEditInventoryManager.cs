@@ -73,7 +73,7 @@ namespace NorneZo.App_Code
             try
             {
                 LocalStorage ls = new LocalStorage();
-                string strSQL = String.Format("Select Max(sortorder) FROM  EditInventory");
+                string strSQL = "Select Max(sortorder) FROM  EditInventory";
                 
                 string strReturn = ls.ExecuteScalar(strSQL);
                 if (!string.IsNullOrEmpty(strReturn)) return Convert.ToInt32(strReturn);
@@ -99,8 +99,7 @@ namespace NorneZo.App_Code
                 // Doubles single quotes so the address stays inside the SQL string literal.
                 if (serverIpAddress != null) serverIpAddress = serverIpAddress.Replace("'", "''");
                 string strSQL = String.Format("SELECT sortorder,createddate FROM EditInventory WHERE sub LIKE '{0}' GROUP BY sortorder ORDER BY sortorder DESC LIMIT 3", serverIpAddress);
-                DataTable dt = ls.GetDataTable(strSQL);
-                return dt;
+                return ls.GetDataTable(strSQL);
             }
             catch (Exception)
             {
@@ -119,8 +118,7 @@ namespace NorneZo.App_Code
                 string strSQL = String.Format(
                     "SELECT id,productid,productnum,productbarcode,linecode,qoh,locationid,location,locationbarcode,locationqty,movelocationid,movelocation,movelocationqty,movelocationbarcode " +
                     "FROM EditInventory WHERE sortorder = {0}", sortOrderid);
-                DataTable dt = ls.GetDataTable(strSQL);
-                return dt;
+                return ls.GetDataTable(strSQL);
             }
             catch (Exception)
             {

@@ -75,7 +75,7 @@ namespace NorneZo.App_Code
                 LocalStorage local = new LocalStorage();
 
                 // to remove sortorder reset after 999 for Omnnalog#72
-                string strQuery = string.Format("Select Max(sortorder) FROM  LoadInventory");
+                string strQuery = "Select Max(sortorder) FROM  LoadInventory";
                 string count = local.ExecuteScalar(strQuery);
                 if (!string.IsNullOrEmpty(count))
                     return Convert.ToInt32(count);
@@ -98,12 +98,10 @@ namespace NorneZo.App_Code
             try
             {
                 LocalStorage local = new LocalStorage();
-                DataTable dt;
                 // Single quotes are doubled so the address stays inside the SQL string literal.
-                string serverAddress = Convert.ToString(Global.Settings.GetString("ServerIpAddress")).Replace("'", "''");
+                string serverAddress = Global.Settings.GetString("ServerIpAddress").Replace("'", "''");
                 string strQuery = string.Format("SELECT sortorder,createddate FROM LoadInventory WHERE sub LIKE '{0}' GROUP BY sortorder ORDER BY sortorder DESC LIMIT 3", serverAddress);
-                dt = local.GetDataTable(strQuery);
-                return dt;
+                return local.GetDataTable(strQuery);
             }
             catch (Exception ex)
             {
@@ -119,11 +117,8 @@ namespace NorneZo.App_Code
             try
             {
                 LocalStorage local = new LocalStorage();
-
-                DataTable dt;
                 string strQuery = string.Format("SELECT id,wmsid,wmsaddress,productid,productbarcode,productnum,linecode,scanqty,locationbarcode,wmsidforbarcode FROM LoadInventory WHERE sortorder = {0}", sortOrderid);
-                dt = local.GetDataTable(strQuery);
-                return dt;
+                return local.GetDataTable(strQuery);
             }
             catch (Exception ex)
             {

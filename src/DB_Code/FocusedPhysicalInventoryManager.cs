@@ -14,7 +14,6 @@ namespace NorneZo.DB_Code
             Dictionary<string, string> fpi_records = null;
             DataRow dataRow = null;
             bool status = CommonFunctions.dtBarCodes.Rows.Count > 0;
-            bool sortordercheck = false;
             // Batch number is one past the highest stored; all rows of this save share it.
             int maxRecord = FocusedPhysicalInventoryManager.GetMaxRecord() + 1;
 
@@ -66,13 +65,13 @@ namespace NorneZo.DB_Code
             try
             {
                 LocalStorage localStorage = new LocalStorage();
-                string strSQL = string.Format("Select Max(SortOrder) FROM  FocusedPhysicalInventory");
+                string strSQL = "Select Max(SortOrder) FROM  FocusedPhysicalInventory";
                 string strMaxSortord = localStorage.ExecuteScalar(strSQL);
 
                 if (!string.IsNullOrEmpty(strMaxSortord))
                     return Convert.ToInt32(strMaxSortord);
 
-                return 0; ;
+                return 0;
             }
             catch (Exception ex)
             {
@@ -86,15 +85,12 @@ namespace NorneZo.DB_Code
             try
             {
                 LocalStorage localStorage = new LocalStorage();
-                DataTable datatable;
                 // Quotes are doubled to keep the address inside the SQL literal.
-                string serverAddress = Convert.ToString(Global.Settings.GetString("ServerIpAddress")).Replace("'", "''");
+                string serverAddress = Global.Settings.GetString("ServerIpAddress").Replace("'", "''");
                 // One row per batch, newest three first, limited to batches saved for the current
                 // server.
-                string strSQL = string.Format("SELECT SortOrder,Createddate,piname FROM FocusedPhysicalInventory WHERE suburl LIKE '{0}' GROUP BY SortOrder ORDER BY SortOrder DESC LIMIT 3", serverAddress); ;
-                datatable = localStorage.GetDataTable(strSQL);
-
-                return datatable;
+                string strSQL = string.Format("SELECT SortOrder,Createddate,piname FROM FocusedPhysicalInventory WHERE suburl LIKE '{0}' GROUP BY SortOrder ORDER BY SortOrder DESC LIMIT 3", serverAddress);
+                return localStorage.GetDataTable(strSQL);
             }
             catch (Exception)
             {
@@ -131,12 +127,9 @@ namespace NorneZo.DB_Code
             try
             {
                 LocalStorage localStorage = new LocalStorage();
-                DataTable datatable;
                 // The sort order is an int, so only digits enter the SQL text.
                 string strSQL = string.Format("SELECT id,productid,productbarcode,linecode,productnumber,pplqty,locationid,location,locationbarcode,scanqty,reconcileid,pplzone FROM FocusedPhysicalInventory WHERE SortOrder IN ({0})", sortOrder);
-                datatable = localStorage.GetDataTable(strSQL);
-
-                return datatable;
+                return localStorage.GetDataTable(strSQL);
             }
             catch (Exception ex)
             {

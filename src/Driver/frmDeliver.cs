@@ -158,10 +158,8 @@ namespace NorneZo.Driver
                 }
 
                 bool blResult = false;
-                int intStopOnRun = 0;
-                 
                 // The stop number is read once, so every record from this save shares it.
-                intStopOnRun = CommonFunctions.GetStopRun();
+                int intStopOnRun = CommonFunctions.GetStopRun();
                 CommonFunctions.CheckConnection();
 
                 // Sends to the server only when the mode setting is exactly "Online" and the last
@@ -268,8 +266,8 @@ namespace NorneZo.Driver
             // example, 640x480 gives 2 and 2, and the panel becomes 640x420.
             if (Screen.PrimaryScreen.Bounds.Width > Screen.PrimaryScreen.Bounds.Height)
             {
-                intWidth = (int)Screen.PrimaryScreen.Bounds.Width / 320;
-                intHeight = (int)Screen.PrimaryScreen.Bounds.Height / 240;
+                intWidth = Screen.PrimaryScreen.Bounds.Width / 320;
+                intHeight = Screen.PrimaryScreen.Bounds.Height / 240;
 
                 panel1.Width = 320 * intWidth;
                 panel1.Height = (240 - 30) * intHeight;
@@ -296,8 +294,8 @@ namespace NorneZo.Driver
             {
                 // Portrait layouts scale from 240x320. For example, 480x640 gives factors of 2,
                 // and the panel height becomes (320 - 27) * 2 = 586.
-                intWidth = (int)Screen.PrimaryScreen.Bounds.Width / 240;
-                intHeight = (int)Screen.PrimaryScreen.Bounds.Height / 320;
+                intWidth = Screen.PrimaryScreen.Bounds.Width / 240;
+                intHeight = Screen.PrimaryScreen.Bounds.Height / 320;
 
                 panel1.Width = 240 * intWidth;
                 panel1.Height = (320 - 27) * intHeight;
@@ -322,13 +320,10 @@ namespace NorneZo.Driver
             }
             else
             {
-                float fltWidth = 0F;
-                float fltHeight = 0F;
-
                 // Square screens use fractional factors over 240. For example, 480x480 gives 2.0
                 // both ways, and the panel becomes 480x426.
-                fltWidth = Screen.PrimaryScreen.Bounds.Width / 240F;
-                fltHeight = Screen.PrimaryScreen.Bounds.Height / 240F;
+                float fltWidth = Screen.PrimaryScreen.Bounds.Width / 240F;
+                float fltHeight = Screen.PrimaryScreen.Bounds.Height / 240F;
 
                 panel1.Width = (int)(240 * fltWidth);
                 panel1.Height = (int)(213 * fltHeight);
@@ -350,11 +345,7 @@ namespace NorneZo.Driver
 
                 //next row
                 _signature.Location = areaSignature.Location = new Point((int)(3 * fltWidth), (int)(70 * fltHeight));
-
-                fltWidth = fltHeight = 0;
             }
-
-            intWidth = intHeight = 0;
         }
         #endregion
 

@@ -134,8 +134,7 @@ namespace NorneZo.WMS
                             // This reads the first entry, so an empty child node array throws here
                             // and lands in the general catch with the fetch error message.
                             string type=Convert.ToString(dsloc[0]["type"]);
-                            DataRow drNodes = null;
-                            drNodes = dtNodes.NewRow();
+                            DataRow drNodes = dtNodes.NewRow();
                             // A placeholder row with id "-1" always sits at index 0, ahead of the
                             // numbered entries.
                             drNodes["wmsname"] = "--Select-- ";
@@ -164,8 +163,6 @@ namespace NorneZo.WMS
                             MessageBox.Show("WMS Location not found!.", Messages.GetString("frmWMSTitle")); return;
                         }
                     }
-                    finalRequest = null;
-                    objSerializerData = null;
                 }
             }
             catch (WebException)
@@ -182,7 +179,6 @@ namespace NorneZo.WMS
             finally
             {
                 CommonFunctions.ShowHideCursor(false);
-                strRes = string.Empty;
                 // Runs on every exit path, including the early returns, so the shelf list is
                 // rebound from whatever the table holds.
                 BindNodeLevelbox();

@@ -110,10 +110,8 @@ namespace NorneZo.App_Code.DB_Code
             try
             {
                 LocalStorage DAC = new LocalStorage();
-                DataTable dtStorage;
                 string strSQLString = String.Format(@"SELECT rgnlogid,RGNNo,AccName,AccNo FROM RGNLog where createdby = '{0}'", EscapeSql(userName));
-                dtStorage = DAC.GetDataTable2(strSQLString);
-                return dtStorage;
+                return DAC.GetDataTable2(strSQLString);
             }
             catch (Exception ex)
             {
@@ -280,10 +278,8 @@ namespace NorneZo.App_Code.DB_Code
             try
             {
                 LocalStorage DAC = new LocalStorage();
-                DataTable dtStorage;
                 string strSQLString = String.Format(@"SELECT rgnlogproductid,RGNNo,PurchaseSO,LineCode,ProductNo,Qty,Type,Description FROM RGNLogProduct where rgnno = '{0}'", EscapeSql(rgnno));
-                dtStorage = DAC.GetDataTable2(strSQLString);
-                return dtStorage;
+                return DAC.GetDataTable2(strSQLString);
             }
             catch (Exception ex)
             {
@@ -331,9 +327,8 @@ namespace NorneZo.App_Code.DB_Code
             // KeyNotFoundException before the try. A null value becomes an empty string through
             // Convert.ToString.
             LocalStorage DAC = new LocalStorage();
-            Dictionary<string, string> arrDet = null;
+            Dictionary<string, string> arrDet = new Dictionary<string, string>();
             Boolean blInsertStatus = false;
-            arrDet = new Dictionary<string, string>();
             arrDet.Add("vendorid", Convert.ToString(dr["vendorid"]).Trim());
             arrDet.Add("vendorname", Convert.ToString(dr["vendorname"]).Trim());
             try
@@ -392,10 +387,8 @@ namespace NorneZo.App_Code.DB_Code
             try
             {
                 LocalStorage DAC = new LocalStorage();
-                DataTable dtStorage;
-                string strSQLString = String.Format(@"SELECT vendorid,vendorname FROM Vendors");
-                dtStorage = DAC.GetDataTable2(strSQLString);
-                return dtStorage;
+                string strSQLString = @"SELECT vendorid,vendorname FROM Vendors";
+                return DAC.GetDataTable2(strSQLString);
             }
             catch (Exception ex)
             {
@@ -414,9 +407,8 @@ namespace NorneZo.App_Code.DB_Code
             // Keyed on payment method plus type, stored trimmed. Missing dr keys throw before the
             // try.
             LocalStorage DAC = new LocalStorage();
-            Dictionary<string, string> arrDet = null;
+            Dictionary<string, string> arrDet = new Dictionary<string, string>();
             Boolean blInsertStatus = false;
-            arrDet = new Dictionary<string, string>();
             arrDet.Add("PaymentMethod", Convert.ToString(dr["paymentmethod"]).Trim());
             arrDet.Add("Type", type);
             try
@@ -477,10 +469,8 @@ namespace NorneZo.App_Code.DB_Code
             try
             {
                 LocalStorage DAC = new LocalStorage();
-                DataTable dtStorage;
-                string strSQLString = String.Format(@"SELECT PaymentMethod FROM PaymentType where  Type like '" + EscapeSql(paymentType) + "'");
-                dtStorage = DAC.GetDataTable2(strSQLString);
-                return dtStorage;
+                string strSQLString = @"SELECT PaymentMethod FROM PaymentType where  Type like '" + EscapeSql(paymentType) + "'";
+                return DAC.GetDataTable2(strSQLString);
             }
             catch (Exception ex)
             {
@@ -573,10 +563,8 @@ namespace NorneZo.App_Code.DB_Code
             try
             {
                 LocalStorage DAC = new LocalStorage();
-                DataTable dtStorage;
                 string strSQLString = String.Format(@"SELECT id,vendorname,vehiclenumber,paymentmethod,mileage,exptype,driver,date,cost FROM VEMLog WHERE driver ='{0}'", EscapeSql(userName));
-                dtStorage = DAC.GetDataTable2(strSQLString);
-                return dtStorage;
+                return DAC.GetDataTable2(strSQLString);
             }
             catch (Exception ex)
             {
