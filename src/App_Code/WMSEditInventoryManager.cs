@@ -15,8 +15,8 @@ namespace NorneZo.App_Code
     {
         /// <summary>
         /// Writes one row per entry in CommonFunctions.dtBarCodes, all with the same product data
-        /// and batch number. Returns the result of the last insert only, so an earlier failed row
-        /// can still yield true; with no rows it returns false.
+        /// and batch number. Returns true only when every row was stored; with no rows it returns
+        /// false.
         /// </summary>
         public static bool SaveDataLocally(string productId, string barcode, string ln, string pn, int qoh)
         {
