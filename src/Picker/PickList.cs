@@ -229,11 +229,12 @@ namespace NorneZo.Picker
 
         /// <summary>
         /// Keeps the scanned picks in the device's PickLocal table, to be taken up again later.
+        /// True only when there were picks and every one was stored.
         /// </summary>
         public bool SaveLocally()
         {
             LocalStorage localStorage = new LocalStorage();
-            bool saved = false;
+            bool saved = Lines.Select("QS > 0").Length > 0;
             foreach (DataRow row in Lines.Rows)
             {
                 if ((int)row["QS"] == 0)
@@ -247,7 +248,7 @@ namespace NorneZo.Picker
                 data.Add("tote", Convert.ToString(row["tote"]));
                 data.Add("username", Settings.GetString("UserName"));
                 data.Add("sub", Settings.GetString("ServerIpAddress"));
-                saved = localStorage.Insert("PickLocal", data);
+                saved &= localStorage.Insert("PickLocal", data);
             }
             return saved;
         }

@@ -247,12 +247,13 @@ namespace NorneZo.Receiver
         }
 
         /// <summary>
-        /// Keeps the receipt in the device's ReceiptLocal table and empties the screen's one.
+        /// Keeps the receipt in the device's ReceiptLocal table and empties the screen's one; the
+        /// screen keeps it unless every row was stored.
         /// </summary>
         public bool SaveLocally()
         {
             LocalStorage localStorage = new LocalStorage();
-            bool saved = false;
+            bool saved = Lines.Rows.Count > 0;
             foreach (DataRow row in Lines.Rows)
             {
                 Dictionary<string, string> data = new Dictionary<string, string>();
@@ -267,7 +268,7 @@ namespace NorneZo.Receiver
                 data.Add("rq", Convert.ToString(row["RQ"]));
                 data.Add("username", Settings.GetString("UserName"));
                 data.Add("sub", Settings.GetString("ServerIpAddress"));
-                saved = localStorage.Insert("ReceiptLocal", data);
+                saved &= localStorage.Insert("ReceiptLocal", data);
             }
             if (saved)
                 Lines.Rows.Clear();

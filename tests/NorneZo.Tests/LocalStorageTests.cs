@@ -208,11 +208,12 @@ namespace NorneZo.Tests
             DeliverylogManager.DeleteData(user, "SO2");
         }
 
-        // The database refuses the rows whose column holds "1" while save runs.
-        private static bool SaveRefusing(string table, string column, Func<bool> save)
+        // The database refuses the rows whose column holds "1" while save runs: with an error, or
+        // with IGNORE by storing nothing.
+        private static bool SaveRefusing(string table, string column, Func<bool> save, string raise = "ABORT, 'refused'")
         {
             LocalStorage db = new LocalStorage();
-            db.ExecuteScalar(string.Format("CREATE TRIGGER RefuseOne BEFORE INSERT ON {0} WHEN NEW.{1} = '1' BEGIN SELECT RAISE(ABORT, 'refused'); END", table, column));
+            db.ExecuteScalar(string.Format("CREATE TRIGGER RefuseOne BEFORE INSERT ON {0} WHEN NEW.{1} = '1' BEGIN SELECT RAISE({2}); END", table, column, raise));
             try { return save(); }
             finally { db.ExecuteScalar("DROP TRIGGER RefuseOne"); }
         }
@@ -235,6 +236,12 @@ namespace NorneZo.Tests
             Assert.False(SaveRefusing("RGNLog", "RGNNo", () => AppendRGNLog(Rgn("1", "A", 1).Concat(Rgn("R" + user, "B", 1)).ToList(), user)));
             Assert.Single(Rows(GetRGNLogsData(user)));
             DeliverylogManager.DeleteData(user, "2"); DeleteVEMData(user); DeleteData(user); DeleteProductData("R" + user);
+            Receiver.ReceiveList receipt = new Receiver.ReceiveList { ReceiptNo = "R" + user };
+            foreach (string stid in new[] { "1", "2" })
+                receipt.Lines.Rows.Add("PN", "ST", 1, 1, stid, "1", "p", "LN");
+            Assert.False(SaveRefusing("ReceiptLocal", "stid", receipt.SaveLocally, "IGNORE"));
+            Assert.Equal(2, receipt.Lines.Rows.Count); // kept on the screen
+            Receiver.ReceiveList.DeleteLocal(receipt.ReceiptNo);
         }
 
         [Fact]
