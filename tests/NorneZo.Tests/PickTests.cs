@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -43,7 +42,7 @@ namespace NorneZo.Tests
 
         private JObject Order(string soNumber)
         {
-            return (JObject)JObject.Parse(File.ReadAllText(server.DataFile))["salesorders"].First(o => (string)o["sonumber"] == soNumber);
+            return (JObject)server.Data()["salesorders"].First(o => (string)o["sonumber"] == soNumber);
         }
 
         [Fact]
@@ -147,7 +146,7 @@ namespace NorneZo.Tests
 
         private JObject Transfer(string stNumber)
         {
-            return (JObject)JObject.Parse(File.ReadAllText(server.DataFile))["storetransfers"].First(o => (string)o["stnumber"] == stNumber);
+            return (JObject)server.Data()["storetransfers"].First(o => (string)o["stnumber"] == stNumber);
         }
 
         [Fact]

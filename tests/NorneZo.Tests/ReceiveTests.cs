@@ -45,14 +45,9 @@ namespace NorneZo.Tests
             return Ui.Field<ReceiveList>(form, "receipt");
         }
 
-        private JObject Data()
-        {
-            return JObject.Parse(File.ReadAllText(server.DataFile));
-        }
-
         private JToken TransferLine(string stNumber, string productId)
         {
-            return Data()["storetransfers"].First(t => (string)t["stnumber"] == stNumber)["lines"].First(l => (string)l["productid"] == productId);
+            return server.Data()["storetransfers"].First(t => (string)t["stnumber"] == stNumber)["lines"].First(l => (string)l["productid"] == productId);
         }
 
         /// <summary>
@@ -83,7 +78,7 @@ namespace NorneZo.Tests
 
             Assert.Equal(new[] { Messages.GetString("frmSyncmsgCompByProduct") }, shown);
             Assert.Equal(2, (int)TransferLine("ST-5003", "9001")["receivedqty"]);
-            Assert.Equal(2, (int)Data()["products"].First(p => (string)p["productid"] == "9001")["stock"]["North Store"]);
+            Assert.Equal(2, (int)server.Data()["products"].First(p => (string)p["productid"] == "9001")["stock"]["North Store"]);
             Assert.Equal("TOTE-N1", Ui.Field<Label>(form, "lblTote").Text);
             Assert.Empty(Receipt(form).Lines.Rows);
         }
@@ -109,7 +104,7 @@ namespace NorneZo.Tests
             form.Close();
 
             Assert.Equal(new[] { Statuscodes.GetString("112") }, shown);
-            JToken attached = Data()["products"].First(p => (string)p["productid"] == "9003")["extrabarcodes"].Single(b => (string)b["barcode"] == "PAINT-INNER-4");
+            JToken attached = server.Data()["products"].First(p => (string)p["productid"] == "9003")["extrabarcodes"].Single(b => (string)b["barcode"] == "PAINT-INNER-4");
             Assert.Equal("Inner Case Barcode", (string)attached["type"]);
             DataRow paint = Receipt(form).Lines.Select("PN = 'PAINT-WH5'").Single();
             Assert.Equal(3, paint["RQ"]);

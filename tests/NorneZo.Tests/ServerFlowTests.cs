@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -169,7 +168,7 @@ namespace NorneZo.Tests
 
             Assert.Equal(new[] { "Delivery complete." }, shown);
             Assert.Equal(0, CommonFunctions.dtDeliveries.Rows.Count);
-            JObject data = JObject.Parse(File.ReadAllText(server.DataFile));
+            JObject data = server.Data();
             foreach (JObject delivery in data["deliveries"].Where(d => (string)d["username"] == "ann"))
             {
                 JObject log = delivery["log"] as JObject;
@@ -215,7 +214,7 @@ namespace NorneZo.Tests
             Assert.Equal("R-14", log["driverrun"]);
             Assert.Equal("3", log["stoponrun"]);
             Assert.Equal("4##(15,20) (20,20) (25,20) (30,20) #_#1##(60,10) #_#", log["Signature"]);
-            JObject data = JObject.Parse(File.ReadAllText(server.DataFile));
+            JObject data = server.Data();
             Assert.Equal(JTokenType.Null, data["deliveries"].Single(d => (string)d["salesorderno"] == "SO-1004")["log"].Type);
         }
     }

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using NorneZo.App_Code;
 using NorneZo.App_Code.Global;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -64,6 +65,14 @@ namespace NorneZo.Tests
             Settings.SetValue("Location", location);
             Settings.SetValue("Mode", "Online");
             CommonFunctions.blConnection = true;
+        }
+
+        /// <summary>
+        /// The server's data file as it stands: what the requests have changed.
+        /// </summary>
+        public JObject Data()
+        {
+            return JObject.Parse(File.ReadAllText(DataFile));
         }
 
         public void Dispose()
